@@ -1,0 +1,129 @@
+using System.Collections;
+using System.Collections.Generic;
+using UnityEngine;
+using Spine;
+using Spine.Unity;
+using UnityEngine.UI;
+using System;
+
+public class ConHeo : MonoBehaviour
+{
+    public SkeletonAnimation anim;
+    public int time;
+    public GameObject dialogtime;
+    public Text min;
+    public Text sec;
+    public bool check;
+    public bool kiemtra;
+    public GameObject thitlon;
+    public GameObject star;
+    public GameObject kduta;
+    void Awake()
+    {
+        anim = GetComponent<SkeletonAnimation>();
+    }
+    void OnEnable()
+    {
+        transform.GetComponent<Renderer>().sortingOrder = GameObject.Find("pig Farm").transform.GetComponent<SpriteRenderer>().sortingOrder;
+    }
+    void Start()
+    {
+
+        if (!PlayerPrefs.HasKey("timeheo" + gameObject.name))
+        {
+            anim.AnimationName = "standing";
+            check = false;
+        }
+        else
+        {
+            time = PlayerPrefs.GetInt("timeliveheo" + gameObject.name) - (DateTime.Now.Day * 60 * 60 * 24 + DateTime.Now.Hour * 60 * 60 + DateTime.Now.Minute * 60 + DateTime.Now.Second - PlayerPrefs.GetInt("timeheo" + gameObject.name));
+            anim.AnimationName = "eating";
+            check = true;
+            StartCoroutine(choan());
+        }
+    }
+    public void clickdiamond()
+    {
+        if (Gold.instance.tongkimcuong > 0)
+        {
+            if (time > 1)
+            { 
+                time = 1;
+                Gold.instance.giamkimcuong(1);
+            }
+
+        }
+    }
+    IEnumerator choan()
+    {
+        yield return new WaitForSeconds(1f);
+        PlayerPrefs.SetInt("timeliveheo" + gameObject.name, time);
+        PlayerPrefs.SetInt("timeheo" + gameObject.name, DateTime.Now.Day * 60 * 60 * 24 + DateTime.Now.Hour * 60 * 60 + DateTime.Now.Minute * 60 + DateTime.Now.Second);
+        time--;
+        min.text = (Mathf.FloorToInt(time / 60)).ToString();
+        sec.text = (Mathf.FloorToInt(time % 60)).ToString();
+        if (time > 0)
+        {
+            StartCoroutine(choan());
+        }
+        if (time < 1)
+        {
+            anim.AnimationName = "full";
+            kiemtra = true;
+        }
+    }
+    IEnumerator hientime()
+    {
+        dialogtime.SetActive(true);
+        yield return new WaitForSeconds(2f);
+        dialogtime.SetActive(false);
+    }
+    void OnMouseUp()
+    {
+        StartCoroutine(hientime());
+    }
+
+    void OnTriggerEnter2D(Collider2D target)
+    {
+        if (time < 1)
+        {
+            if (target.tag == "foodpig")
+            {
+                if (check == false)
+                {
+                    if (managerWareHouse.instance.foodpig > 0)
+                    {
+                        check = true;
+                        managerWareHouse.instance.trufoodpig();
+                        time = 200;
+                        anim.AnimationName = "eating";
+                        StartCoroutine(choan());
+                    }
+                    else
+                    {
+                        Instantiate(kduta, gameObject.transform.position, Quaternion.identity);
+                    }
+                }
+            }
+            if (check)
+            {
+                if (target.tag == "gio")
+                {
+                    if (managerNhaNongSan.instance.tong < PlayerPrefs.GetInt("tongnongsan"))
+                    {
+                        PlayerPrefs.DeleteKey("timeheo" + gameObject.name);
+                        PlayerPrefs.DeleteKey("timeliveheo" + gameObject.name);
+                        check = false;
+                        anim.AnimationName = "standing";
+                        managerNhaNongSan.instance.tangmeatpig();
+                        KinhNghiem.instance.tangexp(8);
+                        Instantiate(thitlon, gameObject.transform.position, Quaternion.identity);
+                        Instantiate(star, gameObject.transform.position, Quaternion.identity);
+                        kiemtra = false;
+                    }
+                }
+            }
+        }
+
+    }
+}

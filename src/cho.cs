@@ -1,0 +1,18 @@
+using UnityEngine;
+using UnityEngine.UI;
+public class cho : MonoBehaviour
+{
+    public Sprite eng;
+    public Sprite vni;
+    // Start is called before the first frame update
+    void Start()
+    {
+        if (Application.systemLanguage == SystemLanguage.Vietnamese) {
+            gameObject.GetComponent<Image>().sprite = vni;
+        }
+        else {
+            gameObject.GetComponent<Image>().sprite = eng;
+        }
+    }
+
+}

@@ -1,0 +1,20 @@
+/*
+ * On each left press, casts a 2D ray at the pointer and scales dialogPizza to zero when the hit
+ * collider is not this GameObject.
+ */
+using UnityEngine;
+
+public class hidePizza : MonoBehaviour
+{
+    // Update is called once per frame
+    void Update()
+    {
+        if (Input.GetMouseButtonDown(0))
+        {
+            if (Physics2D.Raycast(Camera.main.ScreenToWorldPoint(Input.mousePosition), Vector2.zero).collider != gameObject)
+            {
+                GameObject.Find("dialogPizza").transform.localScale = Vector3.zero;
+            }
+        }
+    }
+}

@@ -1,0 +1,21 @@
+/*
+ * On each left press, casts a 2D ray at the pointer and scales this object to zero when the hit
+ * collider is not this GameObject.
+ */
+using UnityEngine;
+
+public class hideVatnuoi : MonoBehaviour
+{
+
+    // Update is called once per frame
+    void Update()
+    {
+        if (Input.GetMouseButtonDown(0))
+        {
+            if (Physics2D.Raycast(Camera.main.ScreenToWorldPoint(Input.mousePosition), Vector2.zero).collider != gameObject)
+            {
+                gameObject.transform.localScale = Vector3.zero;
+            }
+        }
+    }
+}

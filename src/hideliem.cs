@@ -1,0 +1,20 @@
+/*
+ * On a left press, scales Liem to zero when the 2D raycast at the pointer returns a collider other
+ * than this GameObject.
+ */
+using UnityEngine;
+
+public class hideliem : MonoBehaviour
+{
+  // Update is called once per frame
+  void Update()
+  {
+    if (Input.GetMouseButtonDown(0))
+    {
+      if (Physics2D.Raycast(Camera.main.ScreenToWorldPoint(Input.mousePosition), Vector2.zero).collider != gameObject)
+      {
+        GameObject.Find("Liem").transform.localScale = Vector3.zero;
+      }
+    }
+  }
+}

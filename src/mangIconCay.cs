@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class mangIconCay : MonoBehaviour
+{
+    public static mangIconCay instance;
+    public Sprite[] cay;
+    public void Awake()
+    {
+        instance = this;
+    }
+}

@@ -1,0 +1,20 @@
+using UnityEngine;
+using UnityEngine.UI;
+using System.Collections;
+public class moveStar : MonoBehaviour {
+	public GameObject star;
+	public Vector3 posStar;
+	public int speed = 8;
+	public void Start ()
+	{
+		star = GameObject.Find ("Star");
+		posStar = star.transform.position;
+	}
+	public void Update () {
+		StartCoroutine (move ());
+	}
+	IEnumerator move () {
+		yield return new WaitForSeconds (2);
+		Destroy (gameObject);
+	}
+}

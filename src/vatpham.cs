@@ -1,0 +1,22 @@
+/*
+ * On every left-button press, casts a zero-length 2D ray at the pointer's world position and
+ * shrinks this object to zero scale when the hit result compares unequal to this GameObject.
+ */
+using UnityEngine;
+using UnityEngine.UI;
+using UnityEngine.SceneManagement;
+
+public class vatpham : MonoBehaviour {
+
+    // Update is called once per frame
+    void Update() {
+
+        if (Input.GetMouseButtonDown(0)) {
+
+            if (Physics2D.Raycast(Camera.main.ScreenToWorldPoint(Input.mousePosition), Vector2.zero).collider != gameObject) {
+                transform.gameObject.transform.localScale = new Vector3(0 , 0, 0 );
+            }
+
+        }
+    }
+}
