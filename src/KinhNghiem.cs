@@ -231,7 +231,7 @@ public class KinhNghiem : MonoBehaviour
             text.text = "7";
             if (PlayerPrefs.GetInt("level") == 6)
             {
-                PlayerPrefs.GetInt("nhamayxaymax", 3);
+                PlayerPrefs.SetInt("tongmayxaymax", 3);
                 PlayerPrefs.SetInt("tongdatmax", 18);
                 try {
                     GameObject.Find("liem(Clone)").transform.localScale = Vector3.zero;

@@ -286,7 +286,7 @@ public class managerNhaNongSan : MonoBehaviour {
         tong = lua + ngo + dua + khoai + mia + cachua +tao +dao +le +matong1 +matong2 +banhmi1 +banhmi2 +banhmi3 +banhmi4 +applepie +cookies +cupcake +pancake +meatsheep +meatpig +meatduck +egg +grillsheep +grillpig +toastduck +pizza1 +pizza2 +pizza3 +pizza4 +cheese +milk +applemilk +peachmilk +thungsua +ot +rau +tuongot +nam +hanh +tom;
         if (tong >= PlayerPrefs.GetInt("tongnongsan")&&PlayerPrefs.GetInt("nongsanday")==1)
         {
-            GameObject.Find("dialogNhaNongSan").SetActive(true);
+            GameObject.Find("dialogNhaNongSan").transform.localScale = new Vector3(1f, 1f, 1f);
             GameObject.Find("nenden").transform.localScale = new Vector3(1f, 1f, 1f);
             PlayerPrefs.SetInt("nongsanday", 2);
         }

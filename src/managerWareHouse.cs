@@ -142,7 +142,6 @@ public class managerWareHouse : MonoBehaviour {
             text.text = PlayerPrefs.GetInt("sugar").ToString();
         }
         if (i == 16) {
-            foodsheep = 20;
             text.text = PlayerPrefs.GetInt("foodsheep").ToString();
         }
         tong = riu + bom + cuocchim + cua + foodchicken + foodduck + foodcow + foodpig + botmy + sugar + foodsheep;

@@ -1,0 +1,203 @@
+/*
+ * The scene that Unity would load, built in code with blank placeholder sprites: the game's own
+ * objects with their scripts, fields and children as the scripts look them up (by field, by name
+ * and by child index). It holds no game logic of its own.
+ */
+using System.Reflection;
+using UnityEngine;
+using UnityEngine.UI;
+
+public static partial class Scene
+{
+    /// <summary>A fresh farm: every object is made and woken, Start follows on the first step.</summary>
+    public static void Build()
+    {
+        Host.Reset();
+        Host.Load(() => { StartUp(); });
+    }
+
+    // ---- helpers ----
+
+    public static GameObject Obj(string name, GameObject parent = null, bool active = true)
+    {
+        var g = new GameObject(name);
+        if (parent != null) g.transform.SetParent(parent.transform, false);
+        if (!active) g.SetActive(false);
+        return g;
+    }
+
+    /// <summary>A script or component, with every unset Sprite, Sprite[] and AudioClip field given
+    /// a blank placeholder named after it.</summary>
+    public static T Add<T>(GameObject g) where T : Component, new()
+    {
+        T c = g.AddComponent<T>();
+        foreach (var f in typeof(T).GetFields(BindingFlags.Public | BindingFlags.Instance))
+        {
+            if (f.GetValue(c) != null) continue;
+            if (f.FieldType == typeof(Sprite)) f.SetValue(c, Blank(f.Name));
+            if (f.FieldType == typeof(AudioClip)) f.SetValue(c, new AudioClip { name = f.Name });
+            if (f.FieldType == typeof(Sprite[])) f.SetValue(c, Blanks(f.Name, 41));
+        }
+        return c;
+    }
+
+    public static Sprite Blank(string name) { return new Sprite { name = name }; }
+
+    public static Sprite[] Blanks(string name, int n)
+    {
+        var s = new Sprite[n];
+        for (int i = 0; i < n; i++) s[i] = Blank(name + i);
+        return s;
+    }
+
+    public static Text Label(string name, GameObject parent, bool active = true)
+    {
+        return Add<Text>(Obj(name, parent, active));
+    }
+
+    public static Image Picture(string name, GameObject parent, bool active = true)
+    {
+        return Add<Image>(Obj(name, parent, active));
+    }
+
+    /// <summary>A world object: a sprite and a box collider, at (x, y).</summary>
+    public static GameObject Thing(string name, float x, float y, float w = 1, float h = 1, GameObject parent = null)
+    {
+        var g = Obj(name, parent);
+        g.transform.localPosition = new Vector3(x, y, 0);
+        Add<SpriteRenderer>(g);
+        Add<BoxCollider2D>(g).size = new Vector2(w, h);
+        return g;
+    }
+
+    static GameObject Hidden(GameObject g)
+    {
+        g.transform.localScale = Vector3.zero;
+        return g;
+    }
+
+    // ---- the start-up objects ----
+
+    public static GameObject nenden, dialogupLV, dialogNhaNongSan, dialogWarehouse, hatgiong;
+
+    static void StartUp()
+    {
+        var camera = Obj("Main Camera");
+        camera.tag = "MainCamera";
+        camera.transform.position = new Vector3(0, 0, -10);
+        Add<Camera>(camera);
+        nenden = Hidden(Obj("nenden"));
+        Add<Image>(nenden);
+        Add<Gold>(Obj("Gold"));
+        Add<TouchCamera>(Obj("TouchCamera"));
+        var sound = Obj("Sound");
+        Add<AudioSource>(sound);
+        Add<Sound>(sound);
+
+        var kn = Obj("KinhNghiem");
+        var slider = Add<Slider>(Obj("slider", kn));
+        var level = Label("txtlevel", kn);
+        var left = Label("txtleft", kn);
+        var right = Label("txtright", kn);
+        dialogupLV = Obj("dialogupLV", null, false);
+        Add<lencap>(Label("lencap", dialogupLV).gameObject);
+        var txtlv = Label("txtlv", dialogupLV);
+        var k = Add<KinhNghiem>(kn);
+        k.slider = slider; k.text = level; k.txtleft = left; k.txtright = right;
+        k.dialogupLV = dialogupLV; k.txtlv = txtlv;
+        k.img1 = Picture("img1", dialogupLV); k.img2 = Picture("img2", dialogupLV); k.img3 = Picture("img3", dialogupLV);
+        k.img4 = Picture("img4", dialogupLV); k.img5 = Picture("img5", dialogupLV);
+
+        Add<saveGame>(Obj("saveGame"));
+        var mang = Obj("mang");
+        Add<mangCayAnQua>(mang).cay = new GameObject[3];
+        Add<mangChuong>(mang).chuong = new GameObject[10];
+        Add<mangIconShop>(mang).obHouse = new GameObject[9];
+        Add<mangNongSan>(mang);
+        Add<mangItemNhaKho>(mang);
+        Add<mangBanh>(mang);
+        Add<mangTrade>(mang);
+        Add<mangIconCay>(mang);
+        Add<mangIconNongSan>(mang);
+        Add<mangCayNongSan>(mang);
+
+        Star = Thing("Star", -4, 4);
+
+        // The seed dialog: counts (children 0-5, managerHatGiong), seeds (6-11), locks (12-16).
+        hatgiong = Hidden(Obj("hatgiong"));
+        for (int i = 0; i < 6; i++) Label("count" + i, hatgiong);
+        for (int i = 0; i < 6; i++) Picture("seed" + i, hatgiong);
+        for (int i = 0; i < 5; i++) Picture("lock" + i, hatgiong);
+        Add<managerHatGiong>(hatgiong);
+        Add<lockHG>(hatgiong);
+
+        // The storehouse: the building, its dialog with the goods list and the fill bar.
+        NhaNongSan = Thing("NhaNongSan", 4, 3, 2, 2);
+        dialogNhaNongSan = Hidden(Obj("dialogNhaNongSan"));
+        Add<nongSanScripts>(NhaNongSan).dialogNhaNS = dialogNhaNongSan;
+        Picture("title", dialogNhaNongSan);
+        var content = Obj("content", dialogNhaNongSan);
+        var fill = Obj("fill", dialogNhaNongSan);
+        Picture("close", dialogNhaNongSan);
+        Picture("upgrade", dialogNhaNongSan);
+        Add<khonongsan>(dialogNhaNongSan);
+        Add<nongSan>(dialogNhaNongSan).item = Row(content, r => Add<managerNhaNongSan>(r).text = r.transform.GetChild(1).GetComponent<Text>());
+        var sns = Add<sliderNhaNongSan>(fill);
+        sns.slider = Add<Slider>(fill);
+        sns.thieutien = Obj("thieutien", fill, false);
+        sns.nangcapnongsan = Obj("nangcapnongsan", fill, false);
+        sns.maxcap = MaxCap(fill);
+
+        // The warehouse, the same way.
+        nhaKho = Thing("nhaKho", 6, 3, 2, 2);
+        dialogWarehouse = Hidden(Obj("dialogWarehouse"));
+        Add<warehouseScripts>(nhaKho).dialogWarehouse = dialogWarehouse;
+        Picture("title", dialogWarehouse);
+        var wcontent = Obj("content", dialogWarehouse);
+        var wfill = Obj("fill", dialogWarehouse);
+        Add<warehouse>(dialogWarehouse).item = Row(wcontent, r => Add<managerWareHouse>(r).text = r.transform.GetChild(1).GetComponent<Text>());
+        var swh = Add<sliderWareHouse>(wfill);
+        swh.slider = Add<Slider>(wfill);
+        swh.thieutien = Obj("thieutien", wfill, false);
+        swh.dialogupgrade = Obj("dialogupgrade", wfill, false);
+        swh.maxcap = MaxCap(wfill);
+    }
+
+    public static GameObject Star, NhaNongSan, nhaKho;
+
+    /// <summary>A list row template: an icon (child 0) and a count (child 1).</summary>
+    static GameObject Row(GameObject list, System.Action<GameObject> script)
+    {
+        var r = Obj("item", list);
+        Picture("icon", r);
+        Label("count", r);
+        script(r);
+        return r;
+    }
+
+    static GameObject MaxCap(GameObject parent)
+    {
+        var m = Obj("maxcap", parent, false);
+        Label("text", m);
+        Add<maxcap>(m);
+        return m;
+    }
+}
+
+public static partial class Scene
+{
+    /// <summary>The state the game keeps, as the player would read it.</summary>
+    public static string Report()
+    {
+        var h = managerHatGiong.instance;
+        var n = managerNhaNongSan.instance;
+        var w = managerWareHouse.instance;
+        return "gold " + Gold.instance.tongvang + ", diamonds " + Gold.instance.tongkimcuong + "\n"
+            + "level " + PlayerPrefs.GetInt("level") + ", experience " + PlayerPrefs.GetInt("kinhnghiem") + "\n"
+            + "seeds: rice " + h.lua + ", corn " + h.ngo + ", pineapple " + h.dua + ", potato " + h.khoai + ", cane " + h.mia + ", tomato " + h.cachua + "\n"
+            + "storehouse " + n.tong + "/" + PlayerPrefs.GetInt("tongnongsan") + ": rice " + n.lua + ", corn " + n.ngo + ", egg " + n.egg + ", milk " + n.milk + "\n"
+            + "warehouse " + w.tong + "/" + PlayerPrefs.GetInt("tongkho") + ": axe " + w.riu + ", dynamite " + w.bom + ", pickaxe " + w.cuocchim + ", saw " + w.cua
+            + ", chicken food " + w.foodchicken + ", duck food " + w.foodduck + ", cow food " + w.foodcow + ", pig food " + w.foodpig + ", sheep food " + w.foodsheep
+            + ", flour " + w.botmy + ", sugar " + w.sugar;
+    }
+}

@@ -1,0 +1,76 @@
+/*
+ * Stand-in for Unity's MonoBehaviour and coroutines (engine host). The host loop (Host.cs) calls
+ * the scripts' messages; coroutines advance on its simulated clock.
+ */
+using System.Collections;
+using System.Collections.Generic;
+
+namespace UnityEngine
+{
+    public class MonoBehaviour : Behaviour
+    {
+        internal bool awoken, started;
+
+        public Coroutine StartCoroutine(IEnumerator routine)
+        {
+            if (!gameObject.activeInHierarchy)
+            {
+                Debug.LogError("Coroutine couldn't be started because the game object '" + name + "' is inactive!");
+                return null;
+            }
+            var c = new Coroutine(this, routine);
+            Host.coroutines.Add(c);
+            c.Advance();
+            return c;
+        }
+    }
+
+    public class YieldInstruction { }
+
+    public class WaitForSeconds : YieldInstruction
+    {
+        internal readonly float seconds;
+        public WaitForSeconds(float seconds) { this.seconds = seconds; }
+    }
+
+    public sealed class Coroutine : YieldInstruction
+    {
+        internal readonly MonoBehaviour owner;
+        readonly IEnumerator routine;
+        internal bool done;
+        object waitingOn;
+        double resumeAt;
+        int yieldFrame;
+
+        internal Coroutine(MonoBehaviour owner, IEnumerator routine)
+        {
+            this.owner = owner;
+            this.routine = routine;
+        }
+
+        internal bool Ready()
+        {
+            if (waitingOn is WaitForSeconds) return Host.time >= resumeAt;
+            if (waitingOn is Coroutine c) return c.done;
+            return Host.frame > yieldFrame;
+        }
+
+        internal void Advance()
+        {
+            try
+            {
+                if (!routine.MoveNext()) { done = true; return; }
+            }
+            catch (System.Exception e)
+            {
+                done = true;
+                Debug.LogException(e);
+                return;
+            }
+            waitingOn = routine.Current;
+            yieldFrame = Host.frame;
+            if (waitingOn is WaitForSeconds w) resumeAt = Host.time + w.seconds - 1e-6;
+            if (waitingOn is IEnumerator nested) waitingOn = owner.StartCoroutine(nested);
+        }
+    }
+}
