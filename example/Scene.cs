@@ -13,7 +13,7 @@ public static partial class Scene
     public static void Build()
     {
         Host.Reset();
-        Host.Load(() => { StartUp(); });
+        Host.Load(() => { StartUp(); Crops(); });
     }
 
     // ---- helpers ----
@@ -26,11 +26,12 @@ public static partial class Scene
         return g;
     }
 
-    /// <summary>A script or component, with every unset Sprite, Sprite[] and AudioClip field given
-    /// a blank placeholder named after it.</summary>
+    /// <summary>A script or component; a game script has every unset Sprite, Sprite[] and
+    /// AudioClip field given a blank placeholder named after it.</summary>
     public static T Add<T>(GameObject g) where T : Component, new()
     {
         T c = g.AddComponent<T>();
+        if (typeof(T).Assembly == typeof(Component).Assembly) return c;
         foreach (var f in typeof(T).GetFields(BindingFlags.Public | BindingFlags.Instance))
         {
             if (f.GetValue(c) != null) continue;
@@ -164,6 +165,130 @@ public static partial class Scene
     }
 
     public static GameObject Star, NhaNongSan, nhaKho;
+
+    /// <summary>A prefab made of one sprite: a token dragged onto something, tagged with what
+    /// it is, with the rigidbody that lets it touch colliders.</summary>
+    public static GameObject Token(string name, string tag = null)
+    {
+        var t = Host.Prefab(name);
+        t.tag = tag ?? name;
+        Add<SpriteRenderer>(t);
+        Add<BoxCollider2D>(t).size = new Vector2(0.4f, 0.4f);
+        Add<Rigidbody2D>(t).bodyType = RigidbodyType2D.Kinematic;
+        return t;
+    }
+
+    /// <summary>A prefab that flies to its target and vanishes: its picture is child 0.</summary>
+    public static GameObject Flyer<T>(string name) where T : Component, new()
+    {
+        var f = Host.Prefab(name);
+        Add<SpriteRenderer>(Obj("icon", f));
+        Add<T>(f);
+        return f;
+    }
+
+    /// <summary>A short notice prefab whose script writes its message into the Text field.</summary>
+    public static GameObject Notice<T>(string name, System.Action<T, Text> text) where T : Component, new()
+    {
+        var n = Host.Prefab(name);
+        var t = Label("text", n);
+        text(Add<T>(n), t);
+        return n;
+    }
+
+    /// <summary>The minutes-and-seconds dialog: min (child 0), sec (1) and their labels (2, 3).</summary>
+    public static GameObject TimeDialog(GameObject parent)
+    {
+        var d = Obj("dialogtime", parent, false);
+        Label("min", d); Label("sec", d); Label("phut", d); Label("giay", d);
+        Add<giay>(d);
+        return d;
+    }
+
+    public static Text Min(GameObject timeDialog) { return timeDialog.transform.GetChild(0).GetComponent<Text>(); }
+    public static Text Sec(GameObject timeDialog) { return timeDialog.transform.GetChild(1).GetComponent<Text>(); }
+
+    /// <summary>A shop row template: background (0), icon (1), name (2), lock (3), price (4),
+    /// count (5) and owned count (6).</summary>
+    public static GameObject ShopRow(GameObject list)
+    {
+        var r = Obj("item", list);
+        Picture("bg", r); Picture("icon", r);
+        Label("name", r); Label("lock", r); Label("price", r); Label("count", r); Label("owned", r);
+        return r;
+    }
+
+    /// <summary>A UI object with a picture and a collider: world-space dialogs take taps on these.</summary>
+    public static GameObject Button(string name, GameObject parent, float x, float y)
+    {
+        var b = Obj(name, parent);
+        b.transform.localPosition = new Vector3(x, y, 0);
+        Add<Image>(b);
+        Add<BoxCollider2D>(b).size = new Vector2(0.8f, 0.8f);
+        return b;
+    }
+
+    public static GameObject Liem, kdutien, star, shopNongSan;
+    public static GameObject[] plots = new GameObject[6];
+
+    static void Crops()
+    {
+        kdutien = Notice<effectHG>("kdutien", (e, t) => { e.id = 1; e.text = t; });
+        star = Flyer<moveStar>("star");
+        var harvested = Flyer<moveNongsan>("hieuunghg");
+        var chon = Obj("dialogHG", hatgiong);
+        string[] seeds = { "lua", "ngo", "dua", "khoai", "mia", "cachua" };
+        for (int i = 0; i < 6; i++)
+        {
+            var seed = hatgiong.transform.GetChild(6 + i).gameObject;
+            seed.transform.localPosition = new Vector3(i - 2.5f, 1.5f, 0);
+            Add<BoxCollider2D>(seed).size = new Vector2(0.8f, 0.8f);
+            var drag = Add<keohatgiong>(seed);
+            drag.doituongtha = Token(seeds[i]);
+            drag.dialog = hatgiong;
+            var tap = Add<dialogHatGiong>(seed);
+            tap.id = i;
+            tap.dialogHG = chon;
+        }
+        Add<hideHG>(hatgiong);
+
+        Liem = Hidden(Obj("Liem"));
+        var sickle = Button("liem", Liem, 0, 1.5f);
+        var drag2 = Add<keohatgiong>(sickle);
+        drag2.doituongtha = Token("liem");
+        drag2.dialog = Liem;
+        Add<hideliem>(sickle);
+
+        for (int k = 0; k < 6; k++)
+        {
+            var plot = Thing("odat" + (k + 1), -6 + 1.5f * k, -2);
+            plot.layer = 8;
+            Add<SpriteRenderer>(Obj("cay", plot));
+            var time = TimeDialog(plot);
+            var seedfx = Obj("seedfx", plot, false);
+            Add<SpriteRenderer>(seedfx);
+            Obj("harvestfx", plot, false);
+            var t = Add<trongNongSan>(plot);
+            t.spr = plot.GetComponent<SpriteRenderer>();
+            t.dialogtime = time; t.min = Min(time); t.sec = Sec(time);
+            t.hieuungseed = seedfx.GetComponent<SpriteRenderer>();
+            t.hieuunghg = harvested;
+            t.star = star;
+            plots[k] = plot;
+        }
+
+        // The seed shop: its rows are made by ShopNongSan from the template.
+        shopNongSan = Obj("shopNongSan");
+        var list = Obj("list", shopNongSan);
+        var row = ShopRow(list);
+        Add<itemNongSan>(row);
+        var buy = Add<muaNongSan>(row);
+        buy.gold = row.transform.GetChild(5).GetComponent<Text>();
+        buy.hg = Flyer<muaHgiong>("hg");
+        buy.kdutien = kdutien;
+        buy.vitri = row;
+        Add<ShopNongSan>(shopNongSan).itemnongSan = row;
+    }
 
     /// <summary>A list row template: an icon (child 0) and a count (child 1).</summary>
     static GameObject Row(GameObject list, System.Action<GameObject> script)

@@ -21,6 +21,33 @@ public static class Farm
         Scene.Build();
         Host.Run(2f, 0.5f);
     }
+
+    /// <summary>Where an object is on the screen.</summary>
+    public static Vector3 At(GameObject g)
+    {
+        Vector3 p = g.transform.position - Camera.main.transform.position;
+        return new Vector3(p.x, p.y, 0);
+    }
+
+    /// <summary>A tap on a world object.</summary>
+    public static void Tap(GameObject g) { Host.Tap(At(g)); }
+
+    /// <summary>A press on a UI object, as on a button.</summary>
+    public static void Press(GameObject ui)
+    {
+        Host.Pointer(At(ui), true, ui); Host.Step();
+        Host.Pointer(At(ui), false, ui); Host.Step();
+    }
+
+    /// <summary>A drag that starts on a UI object and ends over the world at the target.</summary>
+    public static void Drag(GameObject from, Vector3 to)
+    {
+        Host.Pointer(At(from), true, from); Host.Step();
+        Host.Pointer(At(from) + new Vector3(0.1f, 0.1f, 0), true, from); Host.Step();
+        Host.Pointer(to, true, null); Host.Step();
+        Host.Step();
+        Host.Pointer(to, false, null); Host.Step();
+    }
 }
 
 /// <summary>The start: a new farm, a restored farm, gold, experience and levels.</summary>
