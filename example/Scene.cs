@@ -145,9 +145,9 @@ public static partial class Scene
         Add<nongSan>(dialogNhaNongSan).item = Row(content, r => Add<managerNhaNongSan>(r).text = r.transform.GetChild(1).GetComponent<Text>());
         var sns = Add<sliderNhaNongSan>(fill);
         sns.slider = Add<Slider>(fill);
-        sns.thieutien = Obj("thieutien", fill, false);
-        sns.nangcapnongsan = Obj("nangcapnongsan", fill, false);
-        sns.maxcap = MaxCap(fill);
+        sns.thieutien = Obj("thieutien", null, false);
+        sns.nangcapnongsan = Obj("nangcapnongsan", null, false);
+        sns.maxcap = MaxCap();
 
         // The warehouse, the same way.
         nhaKho = Thing("nhaKho", 6, 3, 2, 2);
@@ -159,9 +159,9 @@ public static partial class Scene
         Add<warehouse>(dialogWarehouse).item = Row(wcontent, r => Add<managerWareHouse>(r).text = r.transform.GetChild(1).GetComponent<Text>());
         var swh = Add<sliderWareHouse>(wfill);
         swh.slider = Add<Slider>(wfill);
-        swh.thieutien = Obj("thieutien", wfill, false);
-        swh.dialogupgrade = Obj("dialogupgrade", wfill, false);
-        swh.maxcap = MaxCap(wfill);
+        swh.thieutien = Obj("thieutien", null, false);
+        swh.dialogupgrade = Obj("dialogupgrade", null, false);
+        swh.maxcap = MaxCap();
     }
 
     public static GameObject Star, NhaNongSan, nhaKho;
@@ -300,9 +300,9 @@ public static partial class Scene
         return r;
     }
 
-    static GameObject MaxCap(GameObject parent)
+    static GameObject MaxCap()
     {
-        var m = Obj("maxcap", parent, false);
+        var m = Obj("maxcap", null, false);
         Label("text", m);
         Add<maxcap>(m);
         return m;

@@ -125,3 +125,138 @@ public class CropTests
         Assert.Equal(45, trongNongSan.instance.timeLon);
     }
 }
+
+/// <summary>The seed shop and the seed counts.</summary>
+public class SeedShopTests
+{
+    static Transform Row(string name) { return Scene.shopNongSan.transform.GetChild(0).Find(name); }
+
+    static string Text(Transform row, int child) { return row.GetChild(child).GetComponent<Text>().text; }
+
+    [Fact]
+    public void TheSeedShopListsSixSeedsWithPricesAndLocksInBothLanguages()
+    {
+        var english = CultureInfo.CurrentUICulture;
+        try
+        {
+            Farm.NewFarm();
+            string[] names = { "seedlua", "seedngo", "seeddua", "seedkhoaitay", "seedmia", "seedcachua" };
+            string[] prices = { "50", "70", "100", "120", "150", "180" };
+            for (int i = 0; i < 6; i++) Assert.Equal(prices[i], Text(Row(names[i]), 4));
+            Assert.Equal("Seed rice", Text(Row("seedlua"), 2));
+            Assert.Equal("Unlocked", Text(Row("seedlua"), 3));
+            Assert.NotEqual("Unlocked", Text(Row("seedngo"), 3));
+
+            CultureInfo.CurrentUICulture = new CultureInfo("vi-VN");
+            PlayerPrefs.SetInt("kinhnghiem", 100);
+            Farm.Restart();
+            Assert.Equal("Lúa giống", Text(Row("seedlua"), 2));
+            Assert.Equal("Đã mở khóa", Text(Row("seedngo"), 3));
+            Assert.Equal("Mở ở cấp độ 4", Text(Row("seeddua"), 3));
+        }
+        finally { CultureInfo.CurrentUICulture = english; }
+    }
+
+    [Fact]
+    public void BuyingSeedsTakesGoldAndAddsTenUnlessLockedOrTooPoor()
+    {
+        Farm.NewFarm();
+        Gold.instance.tangvang(60);
+        Farm.Press(Row("seedlua").gameObject);
+        Assert.Equal(10, Gold.instance.tongvang);
+        Assert.Equal(20, managerHatGiong.instance.lua);
+        Assert.Equal(20, PlayerPrefs.GetInt("CountLua"));
+        Assert.NotNull(GameObject.Find("hg(Clone)"));
+
+        Farm.Press(Row("seedngo").gameObject);
+        Assert.Equal(0, managerHatGiong.instance.ngo);
+        Farm.Press(Row("seedlua").gameObject);
+        Assert.Equal(10, Gold.instance.tongvang);
+        Assert.Equal(20, managerHatGiong.instance.lua);
+        Assert.NotNull(GameObject.Find("kdutien(Clone)"));
+    }
+
+    [Fact]
+    public void SeedCountsShowAndLocksOpenWithExperience()
+    {
+        Farm.NewFarm();
+        managerHatGiong.instance.mia = 7;
+        managerHatGiong.instance.CountMia();
+        Assert.Equal("7", Scene.hatgiong.transform.GetChild(4).GetComponent<Text>().text);
+        Assert.True(Scene.hatgiong.transform.GetChild(12).gameObject.activeSelf);
+        KinhNghiem.instance.tangexp(550);
+        Host.Step();
+        Assert.False(Scene.hatgiong.transform.GetChild(12).gameObject.activeSelf);
+        Assert.False(Scene.hatgiong.transform.GetChild(13).gameObject.activeSelf);
+        Assert.True(Scene.hatgiong.transform.GetChild(14).gameObject.activeSelf);
+    }
+}
+
+/// <summary>The storehouse: stock, list, opening it, the full notice and the upgrade.</summary>
+public class StorehouseTests
+{
+    [Fact]
+    public void StockIsSavedListedAndTheStorehouseOpensOnATap()
+    {
+        Farm.NewFarm();
+        managerNhaNongSan.instance.tangegg();
+        managerNhaNongSan.instance.tangmilk();
+        managerNhaNongSan.instance.giamlua();
+        Assert.Equal(1, PlayerPrefs.GetInt("egg"));
+        Assert.Equal(-2, PlayerPrefs.GetInt("lua"));
+        var list = Scene.dialogNhaNongSan.transform.GetChild(1);
+        Assert.Equal(42, list.childCount);
+        Assert.Equal("lua", list.GetChild(1).name);
+        Assert.Equal("tom", list.GetChild(41).name);
+        Assert.False(list.GetChild(0).gameObject.activeSelf);
+        Host.Step();
+        Assert.Equal("1", list.Find("egg").GetChild(1).GetComponent<Text>().text);
+
+        Farm.Tap(Scene.NhaNongSan);
+        Assert.Equal(Vector3.one, Scene.dialogNhaNongSan.transform.localScale);
+        Assert.Equal(Vector3.one, Scene.nenden.transform.localScale);
+        Assert.False(TouchCamera.instance.cam);
+        Assert.Equal("titleeng", Scene.dialogNhaNongSan.transform.GetChild(0).GetComponent<Image>().sprite.name);
+    }
+
+    [Fact]
+    public void AFullStorehouseShowsItsNoticeOnce()
+    {
+        Farm.NewFarm();
+        PlayerPrefs.SetInt("tongnongsan", 2);
+        managerNhaNongSan.instance.tanglua();
+        Host.Step();
+        Assert.Equal(Vector3.one, Scene.dialogNhaNongSan.transform.localScale);
+        Assert.Equal(Vector3.one, Scene.nenden.transform.localScale);
+        Assert.Equal(2, PlayerPrefs.GetInt("nongsanday"));
+    }
+
+    [Fact]
+    public void UpgradingTheStorehouseCostsThreeHundredGoldOnce()
+    {
+        Farm.NewFarm();
+        var fill = Scene.dialogNhaNongSan.transform.GetChild(2).GetComponent<sliderNhaNongSan>();
+        fill.nangcap();
+        Assert.True(fill.nangcapnongsan.activeSelf);
+        fill.nangcap2();
+        Assert.True(fill.thieutien.activeSelf);
+        Assert.Equal(500, PlayerPrefs.GetInt("tongnongsan"));
+        Assert.True(TouchCamera.instance.cam);
+
+        Gold.instance.tangvang(300);
+        fill.nangcap();
+        fill.nangcap2();
+        Assert.Equal(1000, PlayerPrefs.GetInt("tongnongsan"));
+        Assert.Equal(0, Gold.instance.tongvang);
+        Assert.False(fill.nangcapnongsan.activeSelf);
+        Assert.Equal(1000f, fill.slider.maxValue);
+
+        fill.nangcap();
+        fill.nangcap2();
+        Assert.True(fill.maxcap.activeSelf);
+        fill.nangcap();
+        fill.tat();
+        Assert.False(fill.nangcapnongsan.activeSelf);
+        Assert.Equal(Vector3.zero, Scene.nenden.transform.localScale);
+    }
+}
