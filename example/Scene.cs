@@ -13,7 +13,7 @@ public static partial class Scene
     public static void Build()
     {
         Host.Reset();
-        Host.Load(() => { StartUp(); Crops(); });
+        Host.Load(() => { StartUp(); Crops(); Animals(); });
     }
 
     // ---- helpers ----
@@ -172,6 +172,7 @@ public static partial class Scene
     {
         var t = Host.Prefab(name);
         t.tag = tag ?? name;
+        t.layer = 2;
         Add<SpriteRenderer>(t);
         Add<BoxCollider2D>(t).size = new Vector2(0.4f, 0.4f);
         Add<Rigidbody2D>(t).bodyType = RigidbodyType2D.Kinematic;
@@ -324,5 +325,93 @@ public static partial class Scene
             + "warehouse " + w.tong + "/" + PlayerPrefs.GetInt("tongkho") + ": axe " + w.riu + ", dynamite " + w.bom + ", pickaxe " + w.cuocchim + ", saw " + w.cua
             + ", chicken food " + w.foodchicken + ", duck food " + w.foodduck + ", cow food " + w.foodcow + ", pig food " + w.foodpig + ", sheep food " + w.foodsheep
             + ", flour " + w.botmy + ", sugar " + w.sugar;
+    }
+}
+
+public static partial class Scene
+{
+    public static GameObject chickenFarm, shopAnimal, gio, xo;
+    public static GameObject[] coops = new GameObject[10];
+    public static GameObject[] animalTokens = new GameObject[5];
+
+    /// <summary>A pen's feed dialog, moved onto the pen when it is tapped: the food (child 0)
+    /// and the basket or bucket (child 1) to drag, and the food count.</summary>
+    static GameObject FeedDialog(string name, string text, GameObject food, GameObject collect)
+    {
+        var d = Hidden(Obj(name));
+        var f = Add<KeoThucAn>(Button("food", d, -0.5f, 1.5f));
+        var c = Add<KeoThucAn>(Button("collect", d, 0.5f, 1.5f));
+        f.doituongtha = food; c.doituongtha = collect;
+        f.dialog = c.dialog = d;
+        Label(text, d);
+        Add<hideVatnuoi>(d);
+        return d;
+    }
+
+    /// <summary>A coop prefab: four animals (children 0-3, hidden until bought), the coop's
+    /// picture named after its kind (4), the fence (5) and the ready sign (6).</summary>
+    static GameObject Coop<TPen, TAnimal>(string name, string farm, System.Action<TAnimal> produce)
+        where TPen : Component, new() where TAnimal : Component, new()
+    {
+        var c = Host.Prefab(name);
+        c.layer = 8;
+        Add<SpriteRenderer>(c);
+        Add<BoxCollider2D>(c).size = new Vector2(2.4f, 2.4f);
+        Add<Rigidbody2D>(c).bodyType = RigidbodyType2D.Kinematic;
+        for (int k = 0; k < 4; k++)
+        {
+            var a = Obj("con" + k, c, false);
+            a.transform.localPosition = new Vector3(k % 2 == 0 ? -0.6f : 0.6f, k < 2 ? -0.6f : 0.6f, 0);
+            Add<SpriteRenderer>(a);
+            Add<Spine.Unity.SkeletonAnimation>(a);
+            Add<BoxCollider2D>(a).size = new Vector2(0.5f, 0.5f);
+            var time = TimeDialog(a);
+            var s = Add<TAnimal>(a);
+            dynamic d = s;
+            d.dialogtime = time; d.min = Min(time); d.sec = Sec(time);
+            d.star = star;
+            d.kduta = Notice<kduTA>("kduta", (n, t) => n.text = t);
+            produce(s);
+        }
+        Add<SpriteRenderer>(Obj(farm, c));
+        Add<SpriteRenderer>(Obj("fence", c));
+        Obj("ready", c, false);
+        Add<TPen>(c);
+        Add<Checktrung>(c);
+        return c;
+    }
+
+    static void Animals()
+    {
+        gio = Token("Gio", "gio");
+        xo = Token("xo");
+        var produce = Flyer<moveNongsan>("produce");
+        FeedDialog("dialoggaan", "txtgaan", Token("foodchicken"), gio);
+        FeedDialog("dialogboan", "txtboan", Token("foodcow"), xo);
+        FeedDialog("dialogvitan", "txtvitan", Token("foodduck"), gio);
+        FeedDialog("dialogheoan", "txtheoan", Token("foodpig"), gio);
+        FeedDialog("dialogcuuan", "txtcuuan", Token("foodsheep"), gio);
+        coops[5] = Coop<ChuongGa, ConGa>("chicken coop", "chicken farm", a => a.trungga = produce);
+        coops[6] = Coop<ChuongBo, ConBo>("cow coop", "cow farm", a => a.thungsua = produce);
+        coops[7] = Coop<ChuongVit, ConVit>("duck coop", "duck farm", a => a.thitvit = produce);
+        coops[8] = Coop<ChuongHeo, ConHeo>("pig coop", "pig Farm", a => a.thitlon = produce);
+        coops[9] = Coop<ChuongCuu, ConCuu>("sheep coop", "sheep farm", a => a.thitcuu = produce);
+        GameObject.Find("mang").GetComponent<mangChuong>().chuong = coops;
+
+        // The chicken coop comes with the farm.
+        chickenFarm = Object.Instantiate(coops[5], new Vector3(-6, 3, 0), Quaternion.identity);
+        chickenFarm.name = "chicken coop";
+
+        shopAnimal = Obj("shopAnimal");
+        var row = ShopRow(Obj("list", shopAnimal));
+        Add<itemAnimal>(row);
+        var buy = Add<muaVatNuoi>(row);
+        string[] tags = { "conga", "conbo", "convit", "conheo", "concuu" };
+        for (int i = 0; i < 5; i++) animalTokens[i] = Token(tags[i]);
+        buy.ga = animalTokens[0]; buy.bo = animalTokens[1]; buy.vit = animalTokens[2]; buy.heo = animalTokens[3]; buy.cuu = animalTokens[4];
+        buy.chuongga = coops[5]; buy.chuongbo = coops[6]; buy.chuongvit = coops[7]; buy.chuongheo = coops[8]; buy.chuongcuu = coops[9];
+        buy.dialog = shopAnimal;
+        buy.sl = row.transform.GetChild(6).GetComponent<Text>();
+        Add<ShopAnimal>(shopAnimal).animal = row;
     }
 }

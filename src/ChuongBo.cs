@@ -16,6 +16,7 @@ public class ChuongBo : MonoBehaviour {
 			for (int i = 0; i <= tang; i++) {
 				transform.GetChild (i).gameObject.SetActive (true);
 			}
+			tang++;
 		}
 
 	}

@@ -25,9 +25,9 @@ public class ChuongCuu : MonoBehaviour
 
     void OnMouseOver()
     {
-        if (Input.GetButtonUp("Fire1") && check)
+        if (Input.GetButtonUp("Fire1"))
         {
-            if (tang < 4 && Gold.instance.tongvang >= 60)
+            if (check && tang < 4 && Gold.instance.tongvang >= 60)
             {
                 Gold.instance.giamvang(60);
                 transform.GetChild(tang).gameObject.SetActive(true);

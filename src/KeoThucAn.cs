@@ -37,7 +37,7 @@ public class KeoThucAn : MonoBehaviour, IPointerDownHandler, IBeginDragHandler, 
     public void OnPointerUp(PointerEventData eventData) {
         dialog.transform.localScale = new Vector3(1, 1, 1);
         Destroy(obj);
-        dialog.SetActive(false);   
+        check = false;
     }
     
 }

@@ -114,12 +114,13 @@ namespace UnityEngine
 
     public static class Physics2D
     {
-        /// <summary>With a zero direction, a point test: the topmost collider under the point.</summary>
+        /// <summary>With a zero direction, a point test: the topmost collider under the point;
+        /// the Ignore Raycast layer (2) is left out, as by default.</summary>
         public static RaycastHit2D Raycast(Vector2 origin, Vector2 direction)
         {
             var hits = Host.objects.Where(g => g.activeInHierarchy)
                 .SelectMany(g => g.components.OfType<Collider2D>())
-                .Where(c => c.enabled && c.Contains(origin)).ToList();
+                .Where(c => c.enabled && c.gameObject.layer != 2 && c.Contains(origin)).ToList();
             var top = hits.Select((c, i) => (c, i))
                 .OrderBy(h => h.c.transform.position.z)
                 .ThenByDescending(h => h.c.GetComponent<Renderer>()?.sortingOrder ?? 0)
