@@ -13,7 +13,7 @@ public static partial class Scene
     public static void Build()
     {
         Host.Reset();
-        Host.Load(() => { StartUp(); Crops(); Animals(); });
+        Host.Load(() => { StartUp(); Crops(); Animals(); Buildings(); });
     }
 
     // ---- helpers ----
@@ -229,7 +229,28 @@ public static partial class Scene
         return b;
     }
 
-    public static GameObject Liem, kdutien, star, shopNongSan;
+    public static GameObject Liem, kdutien, star, shopNongSan, odat;
+
+    /// <summary>A plot: empty while its sprite is null; the crop (child 0), the time dialog (1),
+    /// the planting effect (2) and the harvest effect (3).</summary>
+    static GameObject Plot(GameObject plot, GameObject harvested)
+    {
+        plot.layer = 8;
+        Add<SpriteRenderer>(plot);
+        Add<BoxCollider2D>(plot);
+        Add<SpriteRenderer>(Obj("cay", plot));
+        var time = TimeDialog(plot);
+        var seedfx = Obj("seedfx", plot, false);
+        Add<SpriteRenderer>(seedfx);
+        Obj("harvestfx", plot, false);
+        var t = Add<trongNongSan>(plot);
+        t.spr = plot.GetComponent<SpriteRenderer>();
+        t.dialogtime = time; t.min = Min(time); t.sec = Sec(time);
+        t.hieuungseed = seedfx.GetComponent<SpriteRenderer>();
+        t.hieuunghg = harvested;
+        t.star = star;
+        return plot;
+    }
     public static GameObject[] plots = new GameObject[6];
 
     static void Crops()
@@ -260,22 +281,11 @@ public static partial class Scene
         drag2.dialog = Liem;
         Add<hideliem>(sickle);
 
+        odat = Plot(Host.Prefab("odat"), harvested);
         for (int k = 0; k < 6; k++)
         {
-            var plot = Thing("odat" + (k + 1), -6 + 1.5f * k, -2);
-            plot.layer = 8;
-            Add<SpriteRenderer>(Obj("cay", plot));
-            var time = TimeDialog(plot);
-            var seedfx = Obj("seedfx", plot, false);
-            Add<SpriteRenderer>(seedfx);
-            Obj("harvestfx", plot, false);
-            var t = Add<trongNongSan>(plot);
-            t.spr = plot.GetComponent<SpriteRenderer>();
-            t.dialogtime = time; t.min = Min(time); t.sec = Sec(time);
-            t.hieuungseed = seedfx.GetComponent<SpriteRenderer>();
-            t.hieuunghg = harvested;
-            t.star = star;
-            plots[k] = plot;
+            plots[k] = Plot(Obj("odat" + (k + 1)), harvested);
+            plots[k].transform.position = new Vector3(-6 + 1.5f * k, -2, 0);
         }
 
         // The seed shop: its rows are made by ShopNongSan from the template.
@@ -413,5 +423,144 @@ public static partial class Scene
         buy.dialog = shopAnimal;
         buy.sl = row.transform.GetChild(6).GetComponent<Text>();
         Add<ShopAnimal>(shopAnimal).animal = row;
+    }
+}
+
+public static partial class Scene
+{
+    public static GameObject shopHouse, shopTree, dialogmayXay, dialogBake, dialogMilk, dialogHoney, dialogSugarFactory, dialogmeatgrill, dialogPizza;
+    public static GameObject[] houses = new GameObject[9];
+    public static GameObject[] trees = new GameObject[3];
+
+    /// <summary>A world dialog of recipes: buttons (children 0 on) that drag a token tagged
+    /// with the recipe, then the overlays that lock them (after the buttons).</summary>
+    static GameObject Recipes(string name, GameObject parent, params string[] tags)
+    {
+        var d = Hidden(Obj(name, parent));
+        for (int i = 0; i < tags.Length; i++)
+        {
+            var k = Add<KeoBanhMi>(Button(tags[i], d, i - 1.5f, 1.5f));
+            k.doituongtha = Token(tags[i]);
+            k.dialog = d;
+        }
+        for (int i = 0; i < tags.Length; i++) Picture("lock" + i, d);
+        return d;
+    }
+
+    /// <summary>Sets a script's field of that name (serialized private ones too), where it has
+    /// one: the scene's wiring, as the inspector does it.</summary>
+    static void Set(object script, string field, object value)
+    {
+        var f = script.GetType().GetField(field, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance);
+        if (f != null) f.SetValue(script, value);
+    }
+
+    /// <summary>A building prefab: children 0-5 with pictures (1 animated, 3 and 4 the busy and
+    /// ready signs), the time dialog (6), and its script with its dialogs and prefabs.</summary>
+    static GameObject House<T>(string name, GameObject product) where T : Component, new()
+    {
+        var h = Host.Prefab(name);
+        h.layer = 8;
+        Add<SpriteRenderer>(h);
+        Add<BoxCollider2D>(h).size = new Vector2(2, 2);
+        for (int k = 0; k < 6; k++)
+        {
+            var c = Obj("c" + k, h, k != 3 && k != 4);
+            Add<SpriteRenderer>(c);
+        }
+        h.transform.GetChild(0).localScale = Vector3.zero;
+        h.transform.GetChild(2).localScale = Vector3.zero;
+        Add<Animator>(h.transform.GetChild(1).gameObject).enabled = false;
+        var time = TimeDialog(h);
+        var t = Add<T>(h);
+        foreach (var f in new[] { "dialogtime", "dialogTime" }) Set(t, f, time);
+        Set(t, "min", Min(time));
+        Set(t, "sec", Sec(time));
+        Set(t, "spr", Add<SpriteRenderer>(time));
+        Set(t, "kdunguyenlieu", Notice<kdunguyenlieu>("kdunguyenlieu", (n, x) => n.text = x));
+        foreach (var f in new[] { "spmayxay", "spBake", "spmilk", "spbee", "sphoney", "spduong", "spgrill", "sppizza" }) Set(t, f, product);
+        return h;
+    }
+
+    static void Buildings()
+    {
+        var toStore = Flyer<moveBake>("product");
+        var toWarehouse = Flyer<muaHgiong>("item");
+        houses[0] = odat;
+        houses[1] = House<mayxay>("mayXay", toWarehouse);
+        houses[2] = House<ClickBakeHouse>("lobanhmy", toStore);
+        houses[3] = House<MilkFactory>("nhamaysua", toStore);
+        houses[4] = House<BeeFarm>("nhanuoiong", toStore);
+        houses[5] = House<HoneyFactory>("cuahangmat", toStore);
+        houses[6] = House<sugar>("nhamayduong", toWarehouse);
+        houses[7] = House<meatgrill>("maynuongthit", toStore);
+        houses[8] = House<PizzaHouse>("pizza", toStore);
+        foreach (var k in new[] { 0, 5 }) houses[4].transform.GetChild(k).gameObject.SetActive(false);
+        houses[4].transform.GetChild(0).localScale = Vector3.one;
+        foreach (var k in new[] { 0, 2, 5 }) houses[5].transform.GetChild(k).gameObject.SetActive(false);
+        houses[5].transform.GetChild(0).localScale = Vector3.one;
+        houses[5].transform.GetChild(2).localScale = Vector3.one;
+        houses[1].GetComponent<mayxay>().spr = Add<SpriteRenderer>(Obj("icon", houses[1]));
+        Add<setoderNongSan>(houses[1].transform.GetChild(0).gameObject).enabled = false;
+        GameObject.Find("mang").GetComponent<mangIconShop>().obHouse = houses;
+
+        Obj("txtthieu", null);
+        dialogmayXay = Recipes("dialogmayXay", null, "botmy", "foodchicken", "foodduck", "foodpig", "foodcow", "foodsheep");
+        Add<test>(dialogmayXay);
+        dialogBake = Hidden(Obj("dialogBake"));
+        var bread = Recipes("bread", dialogBake, "bread", "longbread", "roundbread", "squarebread");
+        var cake = Recipes("cake", dialogBake, "applepie", "cookies", "cupcake", "pancake");
+        bread.transform.localScale = cake.transform.localScale = Vector3.one;
+        cake.SetActive(false);
+        Add<lockBake>(bread).id = 0;
+        Add<lockBake>(cake).id = 1;
+        var swap = Add<btchuyen>(Obj("btchuyen", dialogBake));
+        swap.dialogbanh = cake; swap.dialogbanhmi = bread;
+        Add<hideBake>(dialogBake);
+        dialogMilk = Recipes("dialogMilk", null, "cheese", "milk", "milkapple", "milkpeach");
+        Add<lockMilk>(dialogMilk).id = 0;
+        Add<hideMilk>(dialogMilk);
+        dialogPizza = Recipes("dialogPizza", null, "pizza1", "pizza2", "pizza3", "pizza4");
+        Add<lockMilk>(dialogPizza).id = 1;
+        Add<hidePizza>(dialogPizza);
+        dialogmeatgrill = Recipes("dialogmeatgrill", null, "grillcow", "grillpig", "toastduck");
+        Add<lockMilk>(dialogmeatgrill).id = 2;
+        Add<hideMeatgrill>(dialogmeatgrill);
+        dialogHoney = Recipes("dialogHoney", null, "honey");
+        Add<hideHoney>(dialogHoney);
+        dialogSugarFactory = Recipes("dialogSugarFactory", null, "sugar");
+        Add<hideSugar>(dialogSugarFactory);
+
+        shopHouse = Obj("shopHouse");
+        var row = ShopRow(Obj("list", shopHouse));
+        row.SetActive(false);
+        Add<itemHouse>(row);
+        var buy = Add<muaNha>(row);
+        buy.odat = houses[0]; buy.mayXay = houses[1]; buy.lobanhmy = houses[2]; buy.nhamaysua = houses[3]; buy.nhanuoiong = houses[4];
+        buy.cuahangmat = houses[5]; buy.nhamayduong = houses[6]; buy.maynuongthit = houses[7]; buy.pizza = houses[8];
+        buy.dialog = shopHouse;
+        buy.kdutien = kdutien;
+        buy.sl = row.transform.GetChild(4).GetComponent<Text>();
+        Add<ShopHouse>(shopHouse).item = row;
+
+        for (int i = 0; i < 3; i++)
+        {
+            trees[i] = Host.Prefab(new[] { "caytao", "caydao", "cayle" }[i]);
+            trees[i].layer = 8;
+            Add<SpriteRenderer>(trees[i]);
+            Add<BoxCollider2D>(trees[i]);
+            Add<DichuyenCayTrong>(trees[i]);
+            Add<Checktrungtree>(trees[i]);
+        }
+        GameObject.Find("mang").GetComponent<mangCayAnQua>().cay = trees;
+        shopTree = Obj("shopTree");
+        var trow = ShopRow(Obj("list", shopTree));
+        Add<itemTree>(trow);
+        var plant = Add<muaTree>(trow);
+        plant.caytao = trees[0]; plant.caydao = trees[1]; plant.cayle = trees[2];
+        plant.odat = odat;
+        plant.dialog = shopTree;
+        plant.kdutien = kdutien;
+        Set(Add<ShopTree>(shopTree), "tree", trow);
     }
 }

@@ -19,6 +19,7 @@ public class HoneyFactory : MonoBehaviour {
         dialoghoney = GameObject.Find("dialogHoney");
         if (PlayerPrefs.HasKey("timehoney")) {
             time = PlayerPrefs.GetInt("timelivehoney") - (System.DateTime.Now.Day * 60 * 60 * 24 + System.DateTime.Now.Hour * 60 * 60 + System.DateTime.Now.Minute * 60 + System.DateTime.Now.Second - PlayerPrefs.GetInt("timehoney"));
+            check = true;
             StartCoroutine(sxhoney());
         }
     }

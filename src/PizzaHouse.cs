@@ -208,7 +208,7 @@ public class PizzaHouse : MonoBehaviour
                 // Each recipe checks that two stored amounts are above 1, that is at least 2. It
                 // then calls two reduce methods twice each and sets a bake of 100, 200, 300 or 400
                 // seconds.
-                if (managerWareHouse.instance.botmy > 1 && managerWareHouse.instance.sugar > 1)
+                if (managerNhaNongSan.instance.ot > 1 && managerNhaNongSan.instance.rau > 1)
                 {
                     transform.GetChild(3).gameObject.SetActive(true);
                     id = 1;
@@ -234,7 +234,7 @@ public class PizzaHouse : MonoBehaviour
             }
             if (target.tag == "pizza2")
             {
-                if (managerWareHouse.instance.botmy > 1 && managerNhaNongSan.instance.dua > 1)
+                if (managerNhaNongSan.instance.rau > 1 && managerNhaNongSan.instance.tuongot > 1)
                 {
                     transform.GetChild(3).gameObject.SetActive(true);
                     managerNhaNongSan.instance.giamrau();
@@ -256,7 +256,7 @@ public class PizzaHouse : MonoBehaviour
             }
             if (target.tag == "pizza3")
             {
-                if (managerWareHouse.instance.botmy > 1 && managerNhaNongSan.instance.khoai > 1)
+                if (managerNhaNongSan.instance.tuongot > 1 && managerNhaNongSan.instance.nam > 1)
                 {
                     transform.GetChild(3).gameObject.SetActive(true);
                     managerNhaNongSan.instance.giamtuongot();
@@ -277,7 +277,7 @@ public class PizzaHouse : MonoBehaviour
             }
             if (target.tag == "pizza4")
             {
-                if (managerNhaNongSan.instance.cachua > 1 && managerWareHouse.instance.botmy > 1)
+                if (managerNhaNongSan.instance.hanh > 1 && managerNhaNongSan.instance.tom > 1)
                 {
                     transform.GetChild(3).gameObject.SetActive(true);
                     managerNhaNongSan.instance.giamhanh();

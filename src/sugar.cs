@@ -26,6 +26,7 @@ public class sugar : MonoBehaviour {
 		if(PlayerPrefs.HasKey("timesugar")){
 			time = PlayerPrefs.GetInt("timelivesugar") - (DateTime.Now.Day*60*60*24 + DateTime.Now.Hour*60*60 + DateTime.Now.Minute*60 + DateTime.Now.Second - PlayerPrefs.GetInt("timesugar"));
 			transform.GetChild(1).GetComponent<Animator>().enabled = true;
+			check = true;
 			StartCoroutine(sxsugar());	
 		}
 		
@@ -64,6 +65,8 @@ public class sugar : MonoBehaviour {
 				managerWareHouse.instance.tangduong();
 				KinhNghiem.instance.tangexp(5);
 				check = false;
+				PlayerPrefs.DeleteKey("timesugar");
+				PlayerPrefs.DeleteKey("timelivesugar");
 			}
 		}
 	}
