@@ -500,8 +500,6 @@ public static partial class Scene
         foreach (var k in new[] { 0, 2, 5 }) houses[5].transform.GetChild(k).gameObject.SetActive(false);
         houses[5].transform.GetChild(0).localScale = Vector3.one;
         houses[5].transform.GetChild(2).localScale = Vector3.one;
-        houses[1].GetComponent<mayxay>().spr = Add<SpriteRenderer>(Obj("icon", houses[1]));
-        Add<setoderNongSan>(houses[1].transform.GetChild(0).gameObject).enabled = false;
         GameObject.Find("mang").GetComponent<mangIconShop>().obHouse = houses;
 
         Obj("txtthieu", null);
@@ -530,6 +528,11 @@ public static partial class Scene
         Add<hideHoney>(dialogHoney);
         dialogSugarFactory = Recipes("dialogSugarFactory", null, "sugar");
         Add<hideSugar>(dialogSugarFactory);
+
+        // The shop's frame, closed by a press on nothing (hideShop plays its closing animation).
+        var frame = Obj("shop");
+        Add<Animator>(frame);
+        Add<hideShop>(frame);
 
         shopHouse = Obj("shopHouse");
         var row = ShopRow(Obj("list", shopHouse));

@@ -65,7 +65,7 @@ public class meatgrill : MonoBehaviour {
 					PlayerPrefs.DeleteKey ("timemeat" + gameObject.name);
 					PlayerPrefs.DeleteKey ("timelivemeat" + gameObject.name);
 					transform.GetChild (0).transform.localScale = new Vector3 (0, 0, 0);
-					transform.GetChild (3).gameObject.SetActive (false);
+					transform.GetChild (4).gameObject.SetActive (false);
 					if (id == 1) {
 						managerNhaNongSan.instance.tanggrillsheep (); 
 						id = 0;

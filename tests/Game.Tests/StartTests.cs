@@ -44,6 +44,7 @@ public static class Farm
     {
         Host.Pointer(At(from), true, from); Host.Step();
         Host.Pointer(At(from) + new Vector3(0.1f, 0.1f, 0), true, from); Host.Step();
+        Host.Pointer(to - new Vector3(0.05f, 0.05f, 0), true, null); Host.Step();
         Host.Pointer(to, true, null); Host.Step();
         Host.Step();
         Host.Pointer(to, false, null); Host.Step();
