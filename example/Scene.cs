@@ -123,6 +123,10 @@ public static partial class Scene
         Add<mangCayNongSan>(mang);
 
         Star = Thing("Star", -4, 4);
+        house = Thing("nha", -9, 4, 2, 2);
+        Add<upnha>(house);
+        gara = Thing("gara", -9, -4, 2, 2);
+        Add<gara>(gara);
 
         // The seed dialog: counts (children 0-5, managerHatGiong), seeds (6-11), locks (12-16).
         hatgiong = Hidden(Obj("hatgiong"));
@@ -164,7 +168,7 @@ public static partial class Scene
         swh.maxcap = MaxCap();
     }
 
-    public static GameObject Star, NhaNongSan, nhaKho;
+    public static GameObject Star, NhaNongSan, nhaKho, house, gara;
 
     /// <summary>A prefab made of one sprite: a token dragged onto something, tagged with what
     /// it is, with the rigidbody that lets it touch colliders.</summary>

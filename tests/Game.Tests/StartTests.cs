@@ -79,4 +79,154 @@ public class StartTests
         Assert.Equal(4, managerHatGiong.instance.lua);
         Assert.Equal(2, PlayerPrefs.GetInt("tongdat"));
     }
+
+    [Fact]
+    public void ARestartRebuildsWhatWasBoughtWhereItWasLeft()
+    {
+        Farm.NewFarm();
+        KinhNghiem.instance.tangexp(5000);
+        Gold.instance.tangvang(100000);
+        PlayerPrefs.SetInt("tongdatmax", 9);
+        BuildingTests.Place(0, -6, 1);
+        BuildingTests.Place(2, -2, 1);
+        BuildingTests.Place(3, 2, 1);
+        BuildingTests.Place(7, 6, 1);
+        BuildingTests.Place(1, 2, -5);
+        Farm.Drag(Scene.shopTree.transform.GetChild(0).GetChild(2).gameObject, new Vector3(6, -5, 0));
+        Farm.Drag(Scene.shopAnimal.transform.GetChild(0).GetChild(9).gameObject, new Vector3(-2, -5, 0));
+        Host.Step();
+        var plot = GameObject.Find("odat00");
+        Vector3 at = plot.transform.position;
+        int shown = MyAdvertisement.shown;
+
+        Farm.Restart();
+        Assert.Equal(shown + 1, MyAdvertisement.shown);
+        plot = GameObject.Find("odat00");
+        Assert.Equal(at, plot.transform.position);
+        Assert.Equal(0, plot.GetComponent<DiChuyenOb>().i);
+        Assert.NotNull(plot.GetComponent<trongNongSan>());
+        Assert.Equal(1, GameObject.Find("bake21").GetComponent<DiChuyenOb>().j);
+        Assert.Equal(3, GameObject.Find("milkfactory32").GetComponent<DiChuyenOb>().i);
+        Assert.Equal(3, GameObject.Find("maynuong73").GetComponent<DiChuyenOb>().j);
+        var mill = GameObject.Find("mayXay(Clone)");
+        Assert.Equal(3, mill.GetComponent<DiChuyenOb>().id);
+        Assert.NotNull(mill.transform.GetChild(0).GetComponent<setoderNongSan>());
+        Assert.NotNull(mill.GetComponent<setOder>());
+        var tree = GameObject.Find("cay0");
+        Assert.Equal(1, tree.GetComponent<DichuyenCayTrong>().i);
+        Assert.True(tree.GetComponent<SpriteRenderer>().sortingOrder > 1800);
+        var coop = GameObject.Find("pig coop(Clone)");
+        Assert.Equal(8, coop.GetComponent<Dichuyenchuong>().i);
+        Assert.NotNull(coop.transform.GetChild(4).GetComponent<setOder>());
+    }
+
+    [Fact]
+    public void GoldAndDiamondsChangeAndSurviveARestart()
+    {
+        Farm.NewFarm();
+        Gold.instance.tangvang(700);
+        Gold.instance.giamvang(200);
+        Gold.instance.tangkimcuong(5);
+        Gold.instance.giamkimcuong(2);
+        Farm.Restart();
+        Assert.Equal(500, Gold.instance.tongvang);
+        Assert.Equal(3, Gold.instance.tongkimcuong);
+    }
+
+    [Fact]
+    public void ExperienceFillsTheLevelBar()
+    {
+        Farm.NewFarm();
+        var k = KinhNghiem.instance;
+        k.tangexp(40);
+        Host.Step();
+        Assert.Equal(40, PlayerPrefs.GetInt("kinhnghiem"));
+        Assert.Equal(40f, k.slider.value);
+        Assert.Equal("1", k.text.text);
+        Assert.Equal("40", k.txtleft.text);
+        Assert.Equal("/100", k.txtright.text);
+        k.tangexp(300);
+        Host.Step();
+        Assert.Equal("3", k.text.text);
+        Assert.Equal("90", k.txtleft.text);
+        Assert.Equal("/300", k.txtright.text);
+        Assert.Equal(250f, k.slider.minValue);
+        Assert.Equal(550f, k.slider.maxValue);
+    }
+
+    [Fact]
+    public void EachLevelUpHappensOnceWithItsRewards()
+    {
+        var english = System.Globalization.CultureInfo.CurrentUICulture;
+        try
+        {
+            Farm.NewFarm();
+            var k = KinhNghiem.instance;
+            var liem = Object.Instantiate(GameObject.Find("Liem").transform.GetChild(0).GetComponent<keohatgiong>().doituongtha);
+            k.tangexp(100);
+            Host.Step();
+            Assert.Equal(500, Gold.instance.tongvang);
+            Assert.Equal(2, PlayerPrefs.GetInt("level"));
+            Assert.Equal(9, PlayerPrefs.GetInt("tongdatmax"));
+            Assert.Equal(10, managerHatGiong.instance.ngo);
+            Assert.True(Scene.dialogupLV.activeSelf);
+            Assert.Equal("2", k.txtlv.text);
+            Assert.Equal("lobanhmy", k.img1.sprite.name);
+            Assert.Equal(Vector3.one, Scene.nenden.transform.localScale);
+            Assert.Equal(Vector3.zero, liem.transform.localScale);
+            Host.Step();
+            Assert.Equal(500, Gold.instance.tongvang);
+
+            for (int level = 3; level <= 7; level++)
+            {
+                k.tangexp(new[] { 150, 300, 370, 450, 520 }[level - 3]);
+                Host.Step();
+                Assert.Equal(level, PlayerPrefs.GetInt("level"));
+            }
+            Assert.Equal(3000, Gold.instance.tongvang);
+            Assert.Equal(3, PlayerPrefs.GetInt("tongmayxaymax"));
+            Assert.Equal(2, PlayerPrefs.GetInt("tongbakemax"));
+            Assert.Equal(2, PlayerPrefs.GetInt("nhamaysuamax"));
+            Assert.Equal(18, PlayerPrefs.GetInt("tongdatmax"));
+            Assert.Equal(10, managerHatGiong.instance.mia);
+
+            Assert.Equal("Congratulations, you’ve passed level", Scene.dialogupLV.transform.GetChild(0).GetComponent<Text>().text);
+            System.Globalization.CultureInfo.CurrentUICulture = new System.Globalization.CultureInfo("vi-VN");
+            Farm.Restart();
+            Scene.dialogupLV.SetActive(true);
+            Host.Step();
+            Assert.Equal("Chúc mừng bạn lên cấp!", Scene.dialogupLV.transform.GetChild(0).GetComponent<Text>().text);
+            var max = GameObject.Find("dialogWarehouse").transform.GetChild(2).GetComponent<sliderWareHouse>().maxcap;
+            max.SetActive(true);
+            Host.Step();
+            Assert.Equal("Đã max cấp!", max.transform.GetChild(0).GetComponent<Text>().text);
+        }
+        finally { System.Globalization.CultureInfo.CurrentUICulture = english; }
+    }
+
+    [Fact]
+    public void DraggingOverTheWorldPansTheCameraOnlyWhileItIsFree()
+    {
+        Farm.NewFarm();
+        Host.Pointer(new Vector3(0, -7, 0), true); Host.Step();
+        Host.Pointer(new Vector3(1, -7, 0), true); Host.Step();
+        Host.Pointer(new Vector3(1, -7, 0), false); Host.Step();
+        Assert.Equal(-1f, Camera.main.transform.position.x);
+
+        TouchCamera.instance.cam = false;
+        Host.Pointer(new Vector3(0, -7, 0), true); Host.Step();
+        Host.Pointer(new Vector3(2, -7, 0), true); Host.Step();
+        Host.Pointer(new Vector3(2, -7, 0), false); Host.Step();
+        Assert.Equal(-1f, Camera.main.transform.position.x);
+
+        Farm.Tap(Scene.house);
+        Assert.True(TouchCamera.instance.cam);
+        TouchCamera.instance.cam = false;
+        Farm.Tap(Scene.gara);
+        Assert.True(TouchCamera.instance.cam);
+        Assert.Null(Scene.house.GetComponent<SpriteRenderer>().sprite);
+        KinhNghiem.instance.tangexp(921);
+        Farm.Restart();
+        Assert.Equal("nha", Scene.house.GetComponent<SpriteRenderer>().sprite.name);
+    }
 }
