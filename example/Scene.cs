@@ -13,7 +13,7 @@ public static partial class Scene
     public static void Build()
     {
         Host.Reset();
-        Host.Load(() => { StartUp(); Crops(); Animals(); Buildings(); });
+        Host.Load(() => { StartUp(); Crops(); Animals(); Buildings(); Trade(); });
     }
 
     // ---- helpers ----
@@ -117,7 +117,7 @@ public static partial class Scene
         Add<mangNongSan>(mang);
         Add<mangItemNhaKho>(mang);
         Add<mangBanh>(mang);
-        Add<mangTrade>(mang);
+        Add<mangTrade>(mang).icon = Blanks("icon", 6);
         Add<mangIconCay>(mang);
         Add<mangIconNongSan>(mang);
         Add<mangCayNongSan>(mang);
@@ -569,5 +569,122 @@ public static partial class Scene
         plant.dialog = shopTree;
         plant.kdutien = kdutien;
         Set(Add<ShopTree>(shopTree), "tree", trow);
+    }
+}
+
+public static partial class Scene
+{
+    public static GameObject Broad, dialogdonhang, chitietdonhang, xekhong, xecohang, xecotien, market, dialogMarket, tradingMarket, dialogTrade, timeTradeButton, tradeButton;
+    public static GameObject[] forest = new GameObject[4];
+    public static GameObject[] toolDialogs = new GameObject[4];
+
+    static void Trade()
+    {
+        // The order board, its dialog of 35 goods (made by mangdonhang), the detail panel and the truck.
+        xekhong = Thing("xekhong", 9, -1);
+        xecohang = Thing("xecohang", 9, -1);
+        xecotien = Thing("xecotien", 9, -1);
+        xecohang.SetActive(false);
+        xecotien.SetActive(false);
+        Broad = Thing("Broad", 8, 1);
+        Obj("sign", Broad);
+        dialogdonhang = Obj("dialogdonhang", null, false);
+        chitietdonhang = Hidden(Obj("chitietdonhang"));
+        var picture = Picture("picture", chitietdonhang);
+        var count = Label("soluong", chitietdonhang);
+        var price = Label("vang", chitietdonhang);
+        var ship = Add<chuyenHang>(chitietdonhang);
+        ship.soLuong = count; ship.thanhTien = price; ship.xekhong = xekhong; ship.xecohang = xecohang; ship.xecotien = xecotien;
+        var list = Obj("list", dialogdonhang);
+        var slot = Obj("item", list);
+        Picture("icon", slot);
+        for (int k = 1; k < 4; k++) Label("label" + k, slot);
+        Picture("instock", slot);
+        var good = Add<itemdonhang>(slot);
+        good.dialog = dialogdonhang; good.chitietdonhang = chitietdonhang; good.imgChitiet = picture; good.soluong = count; good.vang = price;
+        good.xekhong = xekhong; good.xecohang = xecohang; good.xecotien = xecotien;
+        Add<mangdonhang>(dialogdonhang).donhang = slot;
+        Add<donhang>(Broad).dialog = dialogdonhang;
+
+        // The market: four tools to buy.
+        var locked = Obj("dialoghien", null, false);
+        Add<momarket>(locked).txt = Label("text", locked).gameObject;
+        dialogMarket = Hidden(Obj("dialogMarket"));
+        for (int i = 0; i < 4; i++)
+        {
+            var tool = Add<muaItemMarket>(Picture("tool" + i, dialogMarket).gameObject);
+            tool.id = i;
+            tool.mua = Flyer<muaHgiong>("mua");
+            tool.kdutien = kdutien;
+        }
+        market = Thing("market", 8, -4, 2, 2);
+        var m = Add<marketScripts>(market);
+        m.dialog = dialogMarket; m.dialoghien = locked;
+
+        // The trading market: pages of goods to trade two of for one of an offered item.
+        var tlocked = Obj("dialoghientrade", null, false);
+        Add<motradingmarket>(tlocked).Text = Label("text", tlocked).gameObject;
+        dialogTrade = Hidden(Obj("dialogTrade"));
+        var item1 = Picture("item1", dialogTrade);
+        var item2 = Picture("item2", dialogTrade);
+        var done = Obj("gdthanhcong", dialogTrade, false);
+        Label("text", done);
+        Add<gdthanhcong>(done);
+        var pages = new GameObject[3];
+        string[] names = { "bake", "meatgrill", "milk" };
+        int[] tiles = { 8, 3, 4 };
+        for (int p = 0; p < 3; p++)
+        {
+            pages[p] = Obj(names[p], dialogTrade, p == 0);
+            for (int i = 0; i < tiles[p]; i++)
+            {
+                var tile = Picture("tile" + i, pages[p]).gameObject;
+                Obj("lock", tile);
+                if (p == 0) { var t = Add<tradingitem>(tile); t.id = i; t.item1 = item1; t.item2 = item2; t.hien = done; }
+                if (p == 1) { var t = Add<tradingMeat>(tile); t.id = i; t.item1 = item1; t.item2 = item2; t.hien = done; }
+                if (p == 2) { var t = Add<tradingMilk>(tile); t.id = i; t.item1 = item1; t.item2 = item2; t.hien = done; }
+            }
+        }
+        var paging = Add<buttonTrade>(dialogTrade);
+        paging.bake = pages[0]; paging.meatgrill = pages[1]; paging.milk = pages[2];
+        tradeButton = Picture("trade", dialogTrade).gameObject;
+        var tb = Add<tradingitem>(tradeButton);
+        tb.id = 1000; tb.item1 = item1; tb.item2 = item2; tb.hien = done;
+        timeTradeButton = Picture("offer", dialogTrade).gameObject;
+        var countdown = TimeDialog(dialogTrade);
+        countdown.SetActive(true);
+        countdown.transform.localScale = Vector3.zero;
+        var tt = Add<timeTrade>(timeTradeButton);
+        tt.min = Min(countdown); tt.sec = Sec(countdown); tt.dialogtime = countdown; tt.hien = done;
+        tradingMarket = Thing("tradingmarket", 8, -7, 2, 2);
+        var tm = Add<showtradeMarket>(tradingMarket);
+        tm.dialog = dialogTrade; tm.dialoghien = tlocked;
+
+        // The forest: a rock for dynamite (0), a stone for the pickaxe (1), a big tree for the saw
+        // (2) and a small tree for the axe (3), each with its tool dialog.
+        var missing = Obj("txtthieu", null, false);
+        string[] kinds = { "dato", "danho", "caylon", "caynho" };
+        for (int i = 0; i < 4; i++)
+        {
+            toolDialogs[i] = Hidden(Obj("dialogtool" + i));
+            Add<Image>(toolDialogs[i]);
+            Add<vatpham>(toolDialogs[i]);
+        }
+        Add<huycay>(toolDialogs[0]).txtthieu = missing;
+        Add<huycaycuocchim>(toolDialogs[1]).txtthieu = missing;
+        Add<huycaycua>(toolDialogs[2]).txtthieu = missing;
+        Add<huycayriu>(toolDialogs[3]).txtthieu = missing;
+        for (int i = 0; i < 4; i++)
+        {
+            forest[i] = Thing(kinds[i] + "1", -3 + 2 * i, 6);
+            forest[i].tag = kinds[i];
+            Obj("dust", forest[i], false);
+            Add<Animator>(Obj("anim", forest[i])).enabled = false;
+            Obj("dust2", forest[i], false);
+            var c = Add<CayNho>(forest[i]);
+            c.id = i;
+            c.dialogbom = toolDialogs[0]; c.dialogcuocchim = toolDialogs[1]; c.dialogcua = toolDialogs[2]; c.dialogriu = toolDialogs[3];
+            c.txtthieu = missing;
+        }
     }
 }

@@ -271,8 +271,6 @@ public class tradingitem : MonoBehaviour, IPointerDownHandler {
         PlayerPrefs.SetInt("setid", 100);
         // Clearing check blocks new selections until the next Update recomputes it from stock.
         check = false;
-        // Saved as 10, the same value Update assigns to the index field.
-        PlayerPrefs.SetInt("index", 10);
     }
 
 }
