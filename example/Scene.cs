@@ -13,7 +13,7 @@ public static partial class Scene
     public static void Build()
     {
         Host.Reset();
-        Host.Load(() => { StartUp(); Crops(); Animals(); Buildings(); Trade(); });
+        Host.Load(() => { StartUp(); Crops(); Animals(); Buildings(); Trade(); Extras(); });
     }
 
     // ---- helpers ----
@@ -92,6 +92,7 @@ public static partial class Scene
         Add<Gold>(Obj("Gold"));
         Add<TouchCamera>(Obj("TouchCamera"));
         var sound = Obj("Sound");
+        Add<Image>(sound);
         Add<AudioSource>(sound);
         Add<Sound>(sound);
 
@@ -663,6 +664,7 @@ public static partial class Scene
         // The forest: a rock for dynamite (0), a stone for the pickaxe (1), a big tree for the saw
         // (2) and a small tree for the axe (3), each with its tool dialog.
         var missing = Obj("txtthieu", null, false);
+        Add<kduvatpham>(Add<Text>(missing).gameObject);
         string[] kinds = { "dato", "danho", "caylon", "caynho" };
         for (int i = 0; i < 4; i++)
         {
@@ -686,5 +688,70 @@ public static partial class Scene
             c.dialogbom = toolDialogs[0]; c.dialogcuocchim = toolDialogs[1]; c.dialogcua = toolDialogs[2]; c.dialogriu = toolDialogs[3];
             c.txtthieu = missing;
         }
+    }
+}
+
+public static partial class Scene
+{
+    public static GameObject dialoggift, RewardDialog, checkMang, quit, tks, huongDan, labels;
+
+    /// <summary>A panel whose text is child 3 (after the picture, the hand and the button).</summary>
+    static GameObject Panel(string name, GameObject parent)
+    {
+        var p = Obj(name, parent, false);
+        Picture("picture", p); Picture("hand", p); Picture("button", p);
+        Label("text", p);
+        return p;
+    }
+
+    static void Extras()
+    {
+        // The rewarded video: the gift dialog, the reward dialog and the no-connection notice.
+        Add<MobileRewardAd>(Obj("MobileRewardAd"));
+        dialoggift = Obj("dialoggift", null, false);
+        RewardDialog = Obj("RewardDialog", null, false);
+        Label("text", RewardDialog);
+        Add<chucmung>(RewardDialog);
+        checkMang = Obj("checkMang", null, false);
+        Label("text", checkMang);
+        Add<checkinternet>(checkMang);
+        var ad = Add<ControlAdRewardVideo>(Obj("ControlAdRewardVideo"));
+        ad.dialoggift = dialoggift; ad.RewardDialog = RewardDialog; ad.checkMang = checkMang;
+
+        // Quitting: the question and the thank-you.
+        var exit = Obj("thoatGame");
+        Label("question", exit);
+        quit = Obj("dialogquit", null, false);
+        tks = Obj("tks", null, false);
+        var t = Add<thoatGame>(exit);
+        t.dialog = quit; t.tks = tks;
+
+        // The tutorial, shown once on a new farm.
+        huongDan = Obj("huongdan");
+        var h = Add<huongdan>(huongDan);
+        h.huongDan = huongDan;
+        h.chaomung = Panel("chaomung", huongDan);
+        h.chaomung.SetActive(true);
+        Add<hdchaomung>(h.chaomung);
+        h.trongcay = Panel("trongcay", huongDan);
+        Add<hdtrongcay1>(h.trongcay);
+        h.trongcay2 = Panel("trongcay2", huongDan);
+        h.muavatnuoi = Panel("muavatnuoi", huongDan);
+        h.end = Panel("end", huongDan);
+        Add<hdEnd>(h.end);
+        h.animtay = Obj("animtay", huongDan, false);
+
+        // The music button and the labels and pictures that follow the language.
+        var music = Obj("music");
+        Add<Image>(music);
+        Add<AudioSource>(music);
+        Add<music>(music);
+        labels = Obj("labels");
+        Add<TuMoi>(Label("new", labels).gameObject);
+        Add<hddonhang>(Label("order", labels).gameObject);
+        Add<qc>(Picture("ad", labels).gameObject);
+        Add<cho>(Picture("market", labels).gameObject);
+        Add<shop>(Picture("shop", labels).gameObject);
+        Add<upgrade>(Picture("upgrade", labels).gameObject);
     }
 }

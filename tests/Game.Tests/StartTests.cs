@@ -7,11 +7,13 @@ using Xunit;
 /// <summary>Starts of the farm for the tests, on a fresh PlayerPrefs store.</summary>
 public static class Farm
 {
-    /// <summary>A new scene on an empty PlayerPrefs store, run for its first frames.</summary>
-    public static void NewFarm()
+    /// <summary>A new scene on an empty PlayerPrefs store, run for its first frames; the
+    /// tutorial is taken as seen unless asked for.</summary>
+    public static void NewFarm(bool tutorial = false)
     {
         PlayerPrefs.file = null;
         PlayerPrefs.DeleteAll();
+        if (!tutorial) PlayerPrefs.SetInt("huongdan", 1);
         Farm.Restart();
     }
 
@@ -228,5 +230,109 @@ public class StartTests
         KinhNghiem.instance.tangexp(921);
         Farm.Restart();
         Assert.Equal("nha", Scene.house.GetComponent<SpriteRenderer>().sprite.name);
+    }
+}
+
+/// <summary>The tutorial, the rewarded video, quitting and the texts that follow the language.</summary>
+public class ExtrasTests
+{
+    [Fact]
+    public void TheTutorialRunsOnceOnANewFarm()
+    {
+        Farm.NewFarm(tutorial: true);
+        var h = Scene.huongDan.GetComponent<huongdan>();
+        Assert.False(TouchCamera.instance.cam);
+        Assert.Equal(Vector3.one, Scene.nenden.transform.localScale);
+        Assert.Equal("Hello! I'm Natasha, farm owner, I will guide you to build and develop a new farm", h.chaomung.transform.GetChild(3).GetComponent<Text>().text);
+        h.btnchaomung();
+        Assert.True(h.trongcay.activeSelf);
+        h.btntrongcay();
+        Assert.True(h.animtay.activeSelf);
+        Assert.False(TouchCamera.instance.cam);
+        Host.Run(4);
+        Assert.True(h.trongcay2.activeSelf);
+        h.btntrongcay2();
+        h.btnvatnuoi();
+        Assert.True(h.end.activeSelf);
+        h.btnend();
+        Assert.True(TouchCamera.instance.cam);
+        Assert.Equal(Vector3.zero, Scene.nenden.transform.localScale);
+
+        Farm.Restart();
+        Assert.False(Scene.huongDan.activeSelf);
+        Assert.True(TouchCamera.instance.cam);
+    }
+
+    [Fact]
+    public void AWatchedVideoGivesGoldAndDiamondsAndOfflineShowsTheNotice()
+    {
+        Farm.NewFarm();
+        var ad = ControlAdRewardVideo.instance;
+        Scene.dialoggift.SetActive(true);
+        ad.ButtonYesWatch();
+        Assert.False(Scene.dialoggift.activeSelf);
+        Assert.True(Scene.RewardDialog.activeSelf);
+        ad.ButtonConfirm();
+        Assert.Equal(300, Gold.instance.tongvang);
+        Assert.Equal(10, Gold.instance.tongkimcuong);
+        Assert.False(Scene.RewardDialog.activeSelf);
+
+        System.Environment.SetEnvironmentVariable("ADS_OFFLINE", "1");
+        try
+        {
+            Scene.dialoggift.SetActive(true);
+            ad.ButtonYesWatch();
+            Assert.True(Scene.checkMang.activeSelf);
+            Assert.Equal(Vector3.one, Scene.nenden.transform.localScale);
+            ad.ButtoncheckInternet();
+            Assert.False(Scene.checkMang.activeSelf);
+            Assert.Equal(300, Gold.instance.tongvang);
+        }
+        finally { System.Environment.SetEnvironmentVariable("ADS_OFFLINE", null); }
+    }
+
+    [Fact]
+    public void QuittingThanksThePlayerAndEndsTheGame()
+    {
+        Farm.NewFarm();
+        var t = GameObject.Find("thoatGame").GetComponent<thoatGame>();
+        t.hien();
+        Assert.True(Scene.quit.activeSelf);
+        t.btnno();
+        Assert.False(Scene.quit.activeSelf);
+        t.hien();
+        t.btnyes();
+        Assert.True(Scene.tks.activeSelf);
+        Host.Run(1);
+        Assert.True(Host.quit);
+    }
+
+    [Fact]
+    public void MusicAndSoundButtonsMuteAndTheLabelsFollowTheLanguage()
+    {
+        var english = System.Globalization.CultureInfo.CurrentUICulture;
+        try
+        {
+            Farm.NewFarm();
+            var music = GameObject.Find("music");
+            Farm.Press(music);
+            Assert.True(music.GetComponent<AudioSource>().mute);
+            Assert.Equal("off", music.GetComponent<Image>().sprite.name);
+            Farm.Press(Sound.instance.gameObject);
+            Assert.True(Sound.instance.source.mute);
+            Assert.Equal("New", Scene.labels.transform.GetChild(0).GetComponent<Text>().text);
+            Assert.Equal("eng", Scene.labels.transform.GetChild(2).GetComponent<Image>().sprite.name);
+
+            System.Globalization.CultureInfo.CurrentUICulture = new System.Globalization.CultureInfo("vi-VN");
+            Farm.Restart();
+            Assert.Equal("Mới", Scene.labels.transform.GetChild(0).GetComponent<Text>().text);
+            Assert.Equal("Đơn hàng", Scene.labels.transform.GetChild(1).GetComponent<Text>().text);
+            Assert.Equal("vni", Scene.labels.transform.GetChild(5).GetComponent<Image>().sprite.name);
+            Assert.Equal("titlevni", Scene.dialogNhaNongSan.transform.GetChild(0).GetComponent<Image>().sprite.name);
+            Scene.plots[0].transform.GetChild(1).gameObject.SetActive(true);
+            Host.Step();
+            Assert.Equal("phút", Scene.plots[0].transform.GetChild(1).GetChild(2).GetComponent<Text>().text);
+        }
+        finally { System.Globalization.CultureInfo.CurrentUICulture = english; }
     }
 }
