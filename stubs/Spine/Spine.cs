@@ -2,6 +2,8 @@
  * Stand-in for the Spine runtime (outside code): just the members the game's timelines
  * (src/Spine) and its animal scripts use. Timelines pose bones; SkeletonAnimation draws nothing.
  */
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("Game.Tests")]
+
 namespace Spine {
 	public class ExposedList<T> {
 		public T[] Items = new T[0];
