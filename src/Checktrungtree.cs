@@ -1,27 +1,12 @@
 /*
  * On a fruit tree being dragged out of the tree shop (muaTree): check is true while it overlaps
- * another building (layer 8), so that it can't be placed there. The clone made for the drag sets
+ * another building (layer 8), as Checktrung does for coops. The clone made for the drag sets
  * instance when it wakes.
  */
-using UnityEngine;
-
-public class Checktrungtree : MonoBehaviour {
-	public static Checktrungtree instance;
-	public bool check;
+public class Checktrungtree : Checktrung {
+	public static new Checktrungtree instance;
 
 	void Awake () {
 		instance = this;
-	}
-
-	void OnTriggerStay2D (Collider2D target) {
-		if (target.gameObject.layer == 8) {
-			check = true;
-		}
-	}
-
-	void OnTriggerExit2D (Collider2D target) {
-		if (target.gameObject.layer == 8) {
-			check = false;
-		}
 	}
 }

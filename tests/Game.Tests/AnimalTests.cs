@@ -1,4 +1,3 @@
-using System.Globalization;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
@@ -36,24 +35,19 @@ public class AnimalTests
     [Fact]
     public void TheAnimalShopListsTenRowsWithPricesLocksAndOwnedCoops()
     {
-        var english = CultureInfo.CurrentUICulture;
-        try
-        {
-            Farm.NewFarm();
-            Assert.Equal(11, Scene.shopAnimal.transform.GetChild(0).childCount);
-            Assert.Equal("20", ShopRow(0).GetChild(4).GetComponent<Text>().text);
-            Assert.Equal("60", ShopRow(4).GetChild(4).GetComponent<Text>().text);
-            Assert.Equal("1/1", ShopRow(5).GetChild(6).GetComponent<Text>().text);
-            CultureInfo.CurrentUICulture = new CultureInfo("vi-VN");
-            PlayerPrefs.SetInt("damuabo", 1);
-            PlayerPrefs.SetInt("kinhnghiem", 550);
-            Farm.Restart();
-            Assert.Equal("Chuồng bò", ShopRow(6).GetChild(2).GetComponent<Text>().text);
-            Assert.Equal("150", ShopRow(6).GetChild(4).GetComponent<Text>().text);
-            Assert.Equal("1/1", ShopRow(6).GetChild(6).GetComponent<Text>().text);
-            Assert.Equal("Mở khóa ở cấp độ 9", ShopRow(4).GetChild(3).GetComponent<Text>().text);
-        }
-        finally { CultureInfo.CurrentUICulture = english; }
+        Farm.NewFarm();
+        Assert.Equal(11, Scene.shopAnimal.transform.GetChild(0).childCount);
+        Assert.Equal("20", ShopRow(0).GetChild(4).GetComponent<Text>().text);
+        Assert.Equal("60", ShopRow(4).GetChild(4).GetComponent<Text>().text);
+        Assert.Equal("1/1", ShopRow(5).GetChild(6).GetComponent<Text>().text);
+        Farm.Vietnamese();
+        PlayerPrefs.SetInt("damuabo", 1);
+        PlayerPrefs.SetInt("kinhnghiem", 550);
+        Farm.Restart();
+        Assert.Equal("Chuồng bò", ShopRow(6).GetChild(2).GetComponent<Text>().text);
+        Assert.Equal("150", ShopRow(6).GetChild(4).GetComponent<Text>().text);
+        Assert.Equal("1/1", ShopRow(6).GetChild(6).GetComponent<Text>().text);
+        Assert.Equal("Mở khóa ở cấp độ 9", ShopRow(4).GetChild(3).GetComponent<Text>().text);
     }
 
     [Fact]

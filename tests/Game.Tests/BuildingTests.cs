@@ -1,4 +1,3 @@
-using System.Globalization;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
@@ -35,21 +34,16 @@ public class BuildingTests
     [Fact]
     public void TheBuildingShopListsNineRowsWithPricesLocksAndCounts()
     {
-        var english = CultureInfo.CurrentUICulture;
-        try
-        {
-            Farm.NewFarm();
-            Assert.Equal(10, Scene.shopHouse.transform.GetChild(0).childCount);
-            Assert.Equal("6/6", ShopRow(0).GetChild(4).GetComponent<Text>().text);
-            Assert.Equal("300", ShopRow(1).GetChild(5).GetComponent<Text>().text);
-            Assert.Equal("0/1", ShopRow(1).GetChild(4).GetComponent<Text>().text);
-            CultureInfo.CurrentUICulture = new CultureInfo("vi-VN");
-            Farm.Restart();
-            Assert.Equal("Máy Xay", ShopRow(1).GetChild(2).GetComponent<Text>().text);
-            Assert.Equal("Mở khóa ở cấp độ 2", ShopRow(2).GetChild(3).GetComponent<Text>().text);
-            Assert.Equal("400", ShopRow(2).GetChild(5).GetComponent<Text>().text);
-        }
-        finally { CultureInfo.CurrentUICulture = english; }
+        Farm.NewFarm();
+        Assert.Equal(10, Scene.shopHouse.transform.GetChild(0).childCount);
+        Assert.Equal("6/6", ShopRow(0).GetChild(4).GetComponent<Text>().text);
+        Assert.Equal("300", ShopRow(1).GetChild(5).GetComponent<Text>().text);
+        Assert.Equal("0/1", ShopRow(1).GetChild(4).GetComponent<Text>().text);
+        Farm.Vietnamese();
+        Farm.Restart();
+        Assert.Equal("Máy Xay", ShopRow(1).GetChild(2).GetComponent<Text>().text);
+        Assert.Equal("Mở khóa ở cấp độ 2", ShopRow(2).GetChild(3).GetComponent<Text>().text);
+        Assert.Equal("400", ShopRow(2).GetChild(5).GetComponent<Text>().text);
     }
 
     [Fact]

@@ -1,4 +1,3 @@
-using System.Globalization;
 using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
@@ -136,25 +135,20 @@ public class SeedShopTests
     [Fact]
     public void TheSeedShopListsSixSeedsWithPricesAndLocksInBothLanguages()
     {
-        var english = CultureInfo.CurrentUICulture;
-        try
-        {
-            Farm.NewFarm();
-            string[] names = { "seedlua", "seedngo", "seeddua", "seedkhoaitay", "seedmia", "seedcachua" };
-            string[] prices = { "50", "70", "100", "120", "150", "180" };
-            for (int i = 0; i < 6; i++) Assert.Equal(prices[i], Text(Row(names[i]), 4));
-            Assert.Equal("Seed rice", Text(Row("seedlua"), 2));
-            Assert.Equal("Unlocked", Text(Row("seedlua"), 3));
-            Assert.NotEqual("Unlocked", Text(Row("seedngo"), 3));
+        Farm.NewFarm();
+        string[] names = { "seedlua", "seedngo", "seeddua", "seedkhoaitay", "seedmia", "seedcachua" };
+        string[] prices = { "50", "70", "100", "120", "150", "180" };
+        for (int i = 0; i < 6; i++) Assert.Equal(prices[i], Text(Row(names[i]), 4));
+        Assert.Equal("Seed rice", Text(Row("seedlua"), 2));
+        Assert.Equal("Unlocked", Text(Row("seedlua"), 3));
+        Assert.NotEqual("Unlocked", Text(Row("seedngo"), 3));
 
-            CultureInfo.CurrentUICulture = new CultureInfo("vi-VN");
-            PlayerPrefs.SetInt("kinhnghiem", 100);
-            Farm.Restart();
-            Assert.Equal("Lúa giống", Text(Row("seedlua"), 2));
-            Assert.Equal("Đã mở khóa", Text(Row("seedngo"), 3));
-            Assert.Equal("Mở ở cấp độ 4", Text(Row("seeddua"), 3));
-        }
-        finally { CultureInfo.CurrentUICulture = english; }
+        Farm.Vietnamese();
+        PlayerPrefs.SetInt("kinhnghiem", 100);
+        Farm.Restart();
+        Assert.Equal("Lúa giống", Text(Row("seedlua"), 2));
+        Assert.Equal("Đã mở khóa", Text(Row("seedngo"), 3));
+        Assert.Equal("Mở ở cấp độ 4", Text(Row("seeddua"), 3));
     }
 
     [Fact]

@@ -1,3 +1,4 @@
+using System.Globalization;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
@@ -8,9 +9,10 @@ using Xunit;
 public static class Farm
 {
     /// <summary>A new scene on an empty PlayerPrefs store, run for its first frames; the
-    /// tutorial is taken as seen unless asked for.</summary>
-    public static void NewFarm(bool tutorial = false)
+    /// tutorial is taken as seen unless asked for; the player's language is English unless asked.</summary>
+    public static void NewFarm(bool tutorial = false, bool vietnamese = false)
     {
+        if (vietnamese) Vietnamese(); else English();
         PlayerPrefs.file = null;
         PlayerPrefs.DeleteAll();
         if (!tutorial) PlayerPrefs.SetInt("huongdan", 1);
@@ -23,6 +25,11 @@ public static class Farm
         Scene.Build();
         Host.Run(2f, 0.5f);
     }
+
+    /// <summary>The player's language, which Application.systemLanguage follows.</summary>
+    public static void Vietnamese() { CultureInfo.CurrentUICulture = new CultureInfo("vi-VN"); }
+
+    public static void English() { CultureInfo.CurrentUICulture = new CultureInfo("en-US"); }
 
     /// <summary>Where an object is on the screen.</summary>
     public static Vector3 At(GameObject g)
@@ -159,51 +166,46 @@ public class StartTests
     [Fact]
     public void EachLevelUpHappensOnceWithItsRewards()
     {
-        var english = System.Globalization.CultureInfo.CurrentUICulture;
-        try
+        Farm.NewFarm();
+        var k = KinhNghiem.instance;
+        var liem = Object.Instantiate(GameObject.Find("Liem").transform.GetChild(0).GetComponent<keohatgiong>().doituongtha);
+        k.tangexp(100);
+        Host.Step();
+        Assert.Equal(500, Gold.instance.tongvang);
+        Assert.Equal(2, PlayerPrefs.GetInt("level"));
+        Assert.Equal(9, PlayerPrefs.GetInt("tongdatmax"));
+        Assert.Equal(10, managerHatGiong.instance.ngo);
+        Assert.True(Scene.dialogupLV.activeSelf);
+        Assert.Equal("2", k.txtlv.text);
+        Assert.Equal("lobanhmy", k.img1.sprite.name);
+        Assert.Equal(Vector3.one, Scene.nenden.transform.localScale);
+        Assert.Equal(Vector3.zero, liem.transform.localScale);
+        Host.Step();
+        Assert.Equal(500, Gold.instance.tongvang);
+
+        for (int level = 3; level <= 7; level++)
         {
-            Farm.NewFarm();
-            var k = KinhNghiem.instance;
-            var liem = Object.Instantiate(GameObject.Find("Liem").transform.GetChild(0).GetComponent<keohatgiong>().doituongtha);
-            k.tangexp(100);
+            k.tangexp(new[] { 150, 300, 370, 450, 520 }[level - 3]);
             Host.Step();
-            Assert.Equal(500, Gold.instance.tongvang);
-            Assert.Equal(2, PlayerPrefs.GetInt("level"));
-            Assert.Equal(9, PlayerPrefs.GetInt("tongdatmax"));
-            Assert.Equal(10, managerHatGiong.instance.ngo);
-            Assert.True(Scene.dialogupLV.activeSelf);
-            Assert.Equal("2", k.txtlv.text);
-            Assert.Equal("lobanhmy", k.img1.sprite.name);
-            Assert.Equal(Vector3.one, Scene.nenden.transform.localScale);
-            Assert.Equal(Vector3.zero, liem.transform.localScale);
-            Host.Step();
-            Assert.Equal(500, Gold.instance.tongvang);
-
-            for (int level = 3; level <= 7; level++)
-            {
-                k.tangexp(new[] { 150, 300, 370, 450, 520 }[level - 3]);
-                Host.Step();
-                Assert.Equal(level, PlayerPrefs.GetInt("level"));
-            }
-            Assert.Equal(3000, Gold.instance.tongvang);
-            Assert.Equal(3, PlayerPrefs.GetInt("tongmayxaymax"));
-            Assert.Equal(2, PlayerPrefs.GetInt("tongbakemax"));
-            Assert.Equal(2, PlayerPrefs.GetInt("nhamaysuamax"));
-            Assert.Equal(18, PlayerPrefs.GetInt("tongdatmax"));
-            Assert.Equal(10, managerHatGiong.instance.mia);
-
-            Assert.Equal("Congratulations, you’ve passed level", Scene.dialogupLV.transform.GetChild(0).GetComponent<Text>().text);
-            System.Globalization.CultureInfo.CurrentUICulture = new System.Globalization.CultureInfo("vi-VN");
-            Farm.Restart();
-            Scene.dialogupLV.SetActive(true);
-            Host.Step();
-            Assert.Equal("Chúc mừng bạn lên cấp!", Scene.dialogupLV.transform.GetChild(0).GetComponent<Text>().text);
-            var max = GameObject.Find("dialogWarehouse").transform.GetChild(2).GetComponent<sliderWareHouse>().maxcap;
-            max.SetActive(true);
-            Host.Step();
-            Assert.Equal("Đã max cấp!", max.transform.GetChild(0).GetComponent<Text>().text);
+            Assert.Equal(level, PlayerPrefs.GetInt("level"));
         }
-        finally { System.Globalization.CultureInfo.CurrentUICulture = english; }
+        Assert.Equal(3000, Gold.instance.tongvang);
+        Assert.Equal(3, PlayerPrefs.GetInt("tongmayxaymax"));
+        Assert.Equal(2, PlayerPrefs.GetInt("tongbakemax"));
+        Assert.Equal(2, PlayerPrefs.GetInt("nhamaysuamax"));
+        Assert.Equal(18, PlayerPrefs.GetInt("tongdatmax"));
+        Assert.Equal(10, managerHatGiong.instance.mia);
+
+        Assert.Equal("Congratulations, you’ve passed level", Scene.dialogupLV.transform.GetChild(0).GetComponent<Text>().text);
+        Farm.Vietnamese();
+        Farm.Restart();
+        Scene.dialogupLV.SetActive(true);
+        Host.Step();
+        Assert.Equal("Chúc mừng bạn lên cấp!", Scene.dialogupLV.transform.GetChild(0).GetComponent<Text>().text);
+        var max = GameObject.Find("dialogWarehouse").transform.GetChild(2).GetComponent<sliderWareHouse>().maxcap;
+        max.SetActive(true);
+        Host.Step();
+        Assert.Equal("Đã max cấp!", max.transform.GetChild(0).GetComponent<Text>().text);
     }
 
     [Fact]
@@ -310,29 +312,24 @@ public class ExtrasTests
     [Fact]
     public void MusicAndSoundButtonsMuteAndTheLabelsFollowTheLanguage()
     {
-        var english = System.Globalization.CultureInfo.CurrentUICulture;
-        try
-        {
-            Farm.NewFarm();
-            var music = GameObject.Find("music");
-            Farm.Press(music);
-            Assert.True(music.GetComponent<AudioSource>().mute);
-            Assert.Equal("off", music.GetComponent<Image>().sprite.name);
-            Farm.Press(Sound.instance.gameObject);
-            Assert.True(Sound.instance.source.mute);
-            Assert.Equal("New", Scene.labels.transform.GetChild(0).GetComponent<Text>().text);
-            Assert.Equal("eng", Scene.labels.transform.GetChild(2).GetComponent<Image>().sprite.name);
+        Farm.NewFarm();
+        var music = GameObject.Find("music");
+        Farm.Press(music);
+        Assert.True(music.GetComponent<AudioSource>().mute);
+        Assert.Equal("off", music.GetComponent<Image>().sprite.name);
+        Farm.Press(Sound.instance.gameObject);
+        Assert.True(Sound.instance.source.mute);
+        Assert.Equal("New", Scene.labels.transform.GetChild(0).GetComponent<Text>().text);
+        Assert.Equal("eng", Scene.labels.transform.GetChild(2).GetComponent<Image>().sprite.name);
 
-            System.Globalization.CultureInfo.CurrentUICulture = new System.Globalization.CultureInfo("vi-VN");
-            Farm.Restart();
-            Assert.Equal("Mới", Scene.labels.transform.GetChild(0).GetComponent<Text>().text);
-            Assert.Equal("Đơn hàng", Scene.labels.transform.GetChild(1).GetComponent<Text>().text);
-            Assert.Equal("vni", Scene.labels.transform.GetChild(5).GetComponent<Image>().sprite.name);
-            Assert.Equal("titlevni", Scene.dialogNhaNongSan.transform.GetChild(0).GetComponent<Image>().sprite.name);
-            Scene.plots[0].transform.GetChild(1).gameObject.SetActive(true);
-            Host.Step();
-            Assert.Equal("phút", Scene.plots[0].transform.GetChild(1).GetChild(2).GetComponent<Text>().text);
-        }
-        finally { System.Globalization.CultureInfo.CurrentUICulture = english; }
+        Farm.Vietnamese();
+        Farm.Restart();
+        Assert.Equal("Mới", Scene.labels.transform.GetChild(0).GetComponent<Text>().text);
+        Assert.Equal("Đơn hàng", Scene.labels.transform.GetChild(1).GetComponent<Text>().text);
+        Assert.Equal("vni", Scene.labels.transform.GetChild(5).GetComponent<Image>().sprite.name);
+        Assert.Equal("titlevni", Scene.dialogNhaNongSan.transform.GetChild(0).GetComponent<Image>().sprite.name);
+        Scene.plots[0].transform.GetChild(1).gameObject.SetActive(true);
+        Host.Step();
+        Assert.Equal("phút", Scene.plots[0].transform.GetChild(1).GetChild(2).GetComponent<Text>().text);
     }
 }

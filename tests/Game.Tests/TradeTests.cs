@@ -1,4 +1,3 @@
-using System.Globalization;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
@@ -82,34 +81,27 @@ public class TradeTests
     [Fact]
     public void TheMarketsOpenFromExperience250AndShowTheirLockOtherwise()
     {
-        var english = CultureInfo.CurrentUICulture;
-        try
-        {
-            CultureInfo.CurrentUICulture = new CultureInfo("vi-VN");
-            Farm.NewFarm();
-            Farm.Tap(Scene.tradingMarket);
-            Assert.Equal("Chợ giao dịch được mở ở cấp độ 3", Scene.tradingMarket.GetComponent<showtradeMarket>().dialoghien.transform.GetChild(0).GetComponent<Text>().text);
+        Farm.NewFarm(vietnamese: true);
+        Farm.Tap(Scene.tradingMarket);
+        Assert.Equal("Chợ giao dịch được mở ở cấp độ 3", Scene.tradingMarket.GetComponent<showtradeMarket>().dialoghien.transform.GetChild(0).GetComponent<Text>().text);
 
-            CultureInfo.CurrentUICulture = english;
-            Farm.NewFarm();
-            Farm.Tap(Scene.market);
-            var locked = Scene.market.GetComponent<marketScripts>().dialoghien;
-            Assert.True(locked.activeSelf);
-            Assert.Equal("market is opened at level 3", locked.transform.GetChild(0).GetComponent<Text>().text);
-            Host.Run(2);
-            Assert.False(locked.activeSelf);
-            Farm.Tap(Scene.tradingMarket);
-            Assert.True(Scene.tradingMarket.GetComponent<showtradeMarket>().dialoghien.activeSelf);
+        Farm.NewFarm();
+        Farm.Tap(Scene.market);
+        var locked = Scene.market.GetComponent<marketScripts>().dialoghien;
+        Assert.True(locked.activeSelf);
+        Assert.Equal("market is opened at level 3", locked.transform.GetChild(0).GetComponent<Text>().text);
+        Host.Run(2);
+        Assert.False(locked.activeSelf);
+        Farm.Tap(Scene.tradingMarket);
+        Assert.True(Scene.tradingMarket.GetComponent<showtradeMarket>().dialoghien.activeSelf);
 
-            KinhNghiem.instance.tangexp(250);
-            Farm.Tap(Scene.market);
-            Assert.Equal(Vector3.one, Scene.dialogMarket.transform.localScale);
-            Assert.Equal("full", Scene.market.GetComponent<SpriteRenderer>().sprite.name);
-            Farm.Tap(Scene.tradingMarket);
-            Assert.Equal(Vector3.one, Scene.dialogTrade.transform.localScale);
-            Assert.False(TouchCamera.instance.cam);
-        }
-        finally { CultureInfo.CurrentUICulture = english; }
+        KinhNghiem.instance.tangexp(250);
+        Farm.Tap(Scene.market);
+        Assert.Equal(Vector3.one, Scene.dialogMarket.transform.localScale);
+        Assert.Equal("full", Scene.market.GetComponent<SpriteRenderer>().sprite.name);
+        Farm.Tap(Scene.tradingMarket);
+        Assert.Equal(Vector3.one, Scene.dialogTrade.transform.localScale);
+        Assert.False(TouchCamera.instance.cam);
     }
 
     [Fact]
@@ -170,19 +162,13 @@ public class TradeTests
     [Fact]
     public void TheTreeShopListsApplePeachAndPear()
     {
-        var english = CultureInfo.CurrentUICulture;
-        try
-        {
-            CultureInfo.CurrentUICulture = new CultureInfo("vi-VN");
-            Farm.NewFarm();
-            var list = Scene.shopTree.transform.GetChild(0);
-            Assert.Equal("Cây táo", list.GetChild(1).GetChild(2).GetComponent<Text>().text);
-            Assert.Equal("100", list.GetChild(1).GetChild(4).GetComponent<Text>().text);
-            Assert.Equal("200", list.GetChild(2).GetChild(4).GetComponent<Text>().text);
-            Assert.Equal("300", list.GetChild(3).GetChild(4).GetComponent<Text>().text);
-            Assert.Equal("Mở ở cấp độ 2", list.GetChild(1).GetChild(3).GetComponent<Text>().text);
-        }
-        finally { CultureInfo.CurrentUICulture = english; }
+        Farm.NewFarm(vietnamese: true);
+        var list = Scene.shopTree.transform.GetChild(0);
+        Assert.Equal("Cây táo", list.GetChild(1).GetChild(2).GetComponent<Text>().text);
+        Assert.Equal("100", list.GetChild(1).GetChild(4).GetComponent<Text>().text);
+        Assert.Equal("200", list.GetChild(2).GetChild(4).GetComponent<Text>().text);
+        Assert.Equal("300", list.GetChild(3).GetChild(4).GetComponent<Text>().text);
+        Assert.Equal("Mở ở cấp độ 2", list.GetChild(1).GetChild(3).GetComponent<Text>().text);
     }
 
     [Fact]
