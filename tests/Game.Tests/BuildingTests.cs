@@ -104,9 +104,7 @@ public class BuildingTests
         var mill = Place(1);
         float before = mill.transform.position.y;
         Vector3 from = Farm.At(mill);
-        Host.Pointer(from, true); Host.Step();
-        Host.Pointer(from + new Vector3(0, 2, 0), true); Host.Step();
-        Host.Pointer(from + new Vector3(0, 2, 0), false); Host.Step();
+        Farm.Swipe(from, from + new Vector3(0, 2, 0));
         float y = mill.transform.position.y;
         Assert.Equal((int)((before + 2) / 0.52f) * 0.52f, y, 3);
         Assert.Equal(y, PlayerPrefs.GetFloat("ynha10"));
@@ -115,9 +113,7 @@ public class BuildingTests
         Farm.Drag(Scene.shopTree.transform.GetChild(0).GetChild(1).gameObject, new Vector3(6, -5, 0));
         var tree = GameObject.Find("cay0");
         Vector3 t = Farm.At(tree);
-        Host.Pointer(t, true); Host.Step();
-        Host.Pointer(t + new Vector3(-2, 0, 0), true); Host.Step();
-        Host.Pointer(t + new Vector3(-2, 0, 0), false); Host.Step();
+        Farm.Swipe(t, t + new Vector3(-2, 0, 0));
         float tx = tree.transform.position.x;
 
         Farm.Restart();

@@ -41,6 +41,14 @@ public static class Farm
     /// <summary>A tap on a world object.</summary>
     public static void Tap(GameObject g) { Host.Tap(At(g)); }
 
+    /// <summary>A press, a move and a release over the world.</summary>
+    public static void Swipe(Vector3 from, Vector3 to)
+    {
+        Host.Pointer(from, true); Host.Step();
+        Host.Pointer(to, true); Host.Step();
+        Host.Pointer(to, false); Host.Step();
+    }
+
     /// <summary>A press on a UI object, as on a button.</summary>
     public static void Press(GameObject ui)
     {
@@ -212,15 +220,11 @@ public class StartTests
     public void DraggingOverTheWorldPansTheCameraOnlyWhileItIsFree()
     {
         Farm.NewFarm();
-        Host.Pointer(new Vector3(0, -7, 0), true); Host.Step();
-        Host.Pointer(new Vector3(1, -7, 0), true); Host.Step();
-        Host.Pointer(new Vector3(1, -7, 0), false); Host.Step();
+        Farm.Swipe(new Vector3(0, -7, 0), new Vector3(1, -7, 0));
         Assert.Equal(-1f, Camera.main.transform.position.x);
 
         TouchCamera.instance.cam = false;
-        Host.Pointer(new Vector3(0, -7, 0), true); Host.Step();
-        Host.Pointer(new Vector3(2, -7, 0), true); Host.Step();
-        Host.Pointer(new Vector3(2, -7, 0), false); Host.Step();
+        Farm.Swipe(new Vector3(0, -7, 0), new Vector3(2, -7, 0));
         Assert.Equal(-1f, Camera.main.transform.position.x);
 
         Farm.Tap(Scene.house);

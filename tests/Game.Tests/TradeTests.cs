@@ -231,9 +231,7 @@ public class TradeTests
         Farm.Tap(Scene.forest[3]);
         TouchCamera.instance.cam = false;
         Vector3 at = Farm.At(Scene.forest[3]);
-        Host.Pointer(at, true); Host.Step();
-        Host.Pointer(at + new Vector3(1, 0, 0), true); Host.Step();
-        Host.Pointer(at + new Vector3(1, 0, 0), false); Host.Step();
+        Farm.Swipe(at, at + new Vector3(1, 0, 0));
         Assert.Equal(Vector3.zero, Scene.toolDialogs[3].transform.localScale);
     }
 
