@@ -12,7 +12,6 @@ namespace UnityEngine
     public static class Time
     {
         public static float deltaTime;
-        public static float time { get { return (float)Host.time; } }
     }
 
     public static class Input

@@ -42,7 +42,8 @@ namespace UnityEngine
             return Clone.Of(original, position, rotation);
         }
 
-        public static void Destroy(Object obj, float t = 0f) { Host.DestroyLater(obj, t); }
+        /// <summary>Destroys the object at the end of the frame.</summary>
+        public static void Destroy(Object obj) { Host.DestroyLater(obj); }
     }
 
     /// <summary>Copies a hierarchy as Instantiate does: every component, field values, and
