@@ -62,9 +62,9 @@ public static partial class Scene
     }
 
     /// <summary>A world object: a sprite and a box collider, at (x, y).</summary>
-    public static GameObject Thing(string name, float x, float y, float w = 1, float h = 1, GameObject parent = null)
+    public static GameObject Thing(string name, float x, float y, float w = 1, float h = 1)
     {
-        var g = Obj(name, parent);
+        var g = Obj(name);
         g.transform.localPosition = new Vector3(x, y, 0);
         Add<SpriteRenderer>(g);
         Add<BoxCollider2D>(g).size = new Vector2(w, h);
@@ -112,9 +112,9 @@ public static partial class Scene
 
         Add<saveGame>(Obj("saveGame"));
         var mang = Obj("mang");
-        Add<mangCayAnQua>(mang).cay = new GameObject[3];
-        Add<mangChuong>(mang).chuong = new GameObject[10];
-        Add<mangIconShop>(mang).obHouse = new GameObject[9];
+        Add<mangCayAnQua>(mang);
+        Add<mangChuong>(mang);
+        Add<mangIconShop>(mang);
         Add<mangNongSan>(mang);
         Add<mangItemNhaKho>(mang);
         Add<mangBanh>(mang);

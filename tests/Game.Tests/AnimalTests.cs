@@ -68,6 +68,11 @@ public class AnimalTests
         var again = GameObject.Find("cow coop(Clone)");
         Assert.Equal(new Vector3(2, -5, 0), again.transform.position);
         Assert.Equal(6, again.GetComponent<Dichuyenchuong>().i);
+
+        Farm.Swipe(Farm.At(again) + new Vector3(0, 1, 0), Farm.At(again) + new Vector3(1.5f, 1, 0));
+        Assert.Equal(3.5f, PlayerPrefs.GetFloat("xchuong60"), 3);
+        Farm.Restart();
+        Assert.Equal(3.5f, GameObject.Find("cow coop(Clone)").transform.position.x, 3);
     }
 
     [Fact]

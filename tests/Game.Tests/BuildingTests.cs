@@ -76,6 +76,10 @@ public class BuildingTests
     public void ABuildingIsRefusedOverTheShopOverAnotherBuildingOrWithoutGold()
     {
         Farm.NewFarm();
+        Gold.instance.tangvang(400);
+        Assert.Null(Place(2));
+        Assert.Equal(0, PlayerPrefs.GetInt("tongbake"));
+        Gold.instance.giamvang(400);
         Rich();
         Assert.Null(Place(3, Scene.chickenFarm.transform.position.x, Scene.chickenFarm.transform.position.y));
         Assert.Equal(10000, Gold.instance.tongvang);
@@ -91,7 +95,7 @@ public class BuildingTests
         Assert.Equal(10000, Gold.instance.tongvang);
 
         Gold.instance.giamvang(9900);
-        Farm.Drag(row, new Vector3(2, -5, 0));
+        Farm.Drag(ShopRow(3).gameObject, new Vector3(2, -5, 0));
         Assert.NotNull(GameObject.Find("kdutien(Clone)"));
         Assert.Equal(100, Gold.instance.tongvang);
     }
@@ -351,7 +355,7 @@ public class DialogTests
     {
         Farm.NewFarm();
         var dialogs = new[] { Scene.dialogmayXay, Scene.dialogMilk, Scene.dialogPizza, Scene.dialogHoney, Scene.dialogSugarFactory,
-            Scene.dialogmeatgrill, Scene.dialogBake, Scene.hatgiong, Scene.Liem, GameObject.Find("dialoggaan") };
+            Scene.dialogmeatgrill, Scene.dialogBake, Scene.hatgiong, Scene.Liem, GameObject.Find("dialoggaan"), Scene.toolDialogs[0] };
         foreach (var d in dialogs) d.transform.localScale = Vector3.one;
         Host.Tap(Nothing);
         foreach (var d in dialogs) Assert.Equal(Vector3.zero, d.transform.localScale);
