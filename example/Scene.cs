@@ -123,7 +123,7 @@ public static partial class Scene
         Add<mangIconNongSan>(mang);
         Add<mangCayNongSan>(mang);
 
-        Star = Thing("Star", -4, 4);
+        Thing("Star", -4, 4);
         house = Thing("nha", -9, 4, 2, 2);
         Add<upnha>(house);
         gara = Thing("gara", -9, -4, 2, 2);
@@ -169,7 +169,7 @@ public static partial class Scene
         swh.maxcap = MaxCap();
     }
 
-    public static GameObject Star, NhaNongSan, nhaKho, house, gara;
+    public static GameObject NhaNongSan, nhaKho, house, gara;
 
     /// <summary>A prefab made of one sprite: a token dragged onto something, tagged with what
     /// it is, with the rigidbody that lets it touch colliders.</summary>
@@ -345,9 +345,8 @@ public static partial class Scene
 
 public static partial class Scene
 {
-    public static GameObject chickenFarm, shopAnimal, gio, xo;
+    public static GameObject chickenFarm, shopAnimal;
     public static GameObject[] coops = new GameObject[10];
-    public static GameObject[] animalTokens = new GameObject[5];
 
     /// <summary>A pen's feed dialog, moved onto the pen when it is tapped: the food (child 0)
     /// and the basket or bucket (child 1) to drag, and the food count.</summary>
@@ -398,8 +397,8 @@ public static partial class Scene
 
     static void Animals()
     {
-        gio = Token("Gio", "gio");
-        xo = Token("xo");
+        var gio = Token("Gio", "gio");
+        var xo = Token("xo");
         var produce = Flyer<moveNongsan>("produce");
         FeedDialog("dialoggaan", "txtgaan", Token("foodchicken"), gio);
         FeedDialog("dialogboan", "txtboan", Token("foodcow"), xo);
@@ -422,6 +421,7 @@ public static partial class Scene
         Add<itemAnimal>(row);
         var buy = Add<muaVatNuoi>(row);
         string[] tags = { "conga", "conbo", "convit", "conheo", "concuu" };
+        var animalTokens = new GameObject[5];
         for (int i = 0; i < 5; i++) animalTokens[i] = Token(tags[i]);
         buy.ga = animalTokens[0]; buy.bo = animalTokens[1]; buy.vit = animalTokens[2]; buy.heo = animalTokens[3]; buy.cuu = animalTokens[4];
         buy.chuongga = coops[5]; buy.chuongbo = coops[6]; buy.chuongvit = coops[7]; buy.chuongheo = coops[8]; buy.chuongcuu = coops[9];
@@ -435,7 +435,6 @@ public static partial class Scene
 {
     public static GameObject shopHouse, shopTree, dialogmayXay, dialogBake, dialogMilk, dialogHoney, dialogSugarFactory, dialogmeatgrill, dialogPizza;
     public static GameObject[] houses = new GameObject[9];
-    public static GameObject[] trees = new GameObject[3];
 
     /// <summary>A world dialog of recipes: buttons (children 0 on) that drag a token tagged
     /// with the recipe, then the overlays that lock them (after the buttons).</summary>
@@ -551,6 +550,7 @@ public static partial class Scene
         buy.sl = row.transform.GetChild(4).GetComponent<Text>();
         Add<ShopHouse>(shopHouse).item = row;
 
+        var trees = new GameObject[3];
         for (int i = 0; i < 3; i++)
         {
             trees[i] = Host.Prefab(new[] { "caytao", "caydao", "cayle" }[i]);
@@ -575,7 +575,7 @@ public static partial class Scene
 
 public static partial class Scene
 {
-    public static GameObject Broad, dialogdonhang, chitietdonhang, xekhong, xecohang, xecotien, market, dialogMarket, tradingMarket, dialogTrade, timeTradeButton, tradeButton;
+    public static GameObject Broad, dialogdonhang, chitietdonhang, xekhong, xecohang, xecotien, market, dialogMarket, tradingMarket, dialogTrade, tradeButton;
     public static GameObject[] forest = new GameObject[4];
     public static GameObject[] toolDialogs = new GameObject[4];
 
@@ -651,11 +651,11 @@ public static partial class Scene
         tradeButton = Picture("trade", dialogTrade).gameObject;
         var tb = Add<tradingitem>(tradeButton);
         tb.id = 1000; tb.item1 = item1; tb.item2 = item2; tb.hien = done;
-        timeTradeButton = Picture("offer", dialogTrade).gameObject;
+        var offer = Picture("offer", dialogTrade).gameObject;
         var countdown = TimeDialog(dialogTrade);
         countdown.SetActive(true);
         countdown.transform.localScale = Vector3.zero;
-        var tt = Add<timeTrade>(timeTradeButton);
+        var tt = Add<timeTrade>(offer);
         tt.min = Min(countdown); tt.sec = Sec(countdown); tt.dialogtime = countdown; tt.hien = done;
         tradingMarket = Thing("tradingmarket", 8, -7, 2, 2);
         var tm = Add<showtradeMarket>(tradingMarket);
