@@ -223,7 +223,11 @@ public class AnimalTests
         TapPen(Scene.chickenFarm);
         Give("dialoggaan", 0, hen);
         Assert.Equal("standing", hen.GetComponent<Spine.Unity.SkeletonAnimation>().AnimationName);
-        Assert.NotNull(GameObject.Find("kduta(Clone)"));
+        Farm.Notice("kduta", "Not enough foods!");
+        Farm.Vietnamese();
+        TapPen(Scene.chickenFarm);
+        Give("dialoggaan", 0, hen);
+        Farm.Notice("kduta", "Không đủ thức ăn!");
 
         managerWareHouse.instance.foodchicken = 1;
         TapPen(Scene.chickenFarm);

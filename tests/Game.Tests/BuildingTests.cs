@@ -156,8 +156,11 @@ public class BuildingTests
         Assert.False(mill.transform.GetChild(4).gameObject.activeSelf);
 
         Make(mill, Scene.dialogmayXay, "foodchicken");
-        Assert.NotNull(GameObject.Find("kdunguyenlieu(Clone)"));
+        Farm.Notice("kdunguyenlieu", "Not enough materials!");
         Assert.Equal(0, mill.GetComponent<mayxay>().time);
+        Farm.Vietnamese();
+        Make(mill, Scene.dialogmayXay, "foodchicken");
+        Farm.Notice("kdunguyenlieu", "Không đủ nguyên liệu!");
     }
 
     /// <summary>A batch from its recipe to its collection: busy time dialog, diamond, collect.</summary>

@@ -167,7 +167,10 @@ public class SeedShopTests
         Farm.Press(Row("seedlua").gameObject);
         Assert.Equal(10, Gold.instance.tongvang);
         Assert.Equal(20, managerHatGiong.instance.lua);
-        Assert.NotNull(GameObject.Find("kdutien(Clone)"));
+        Farm.Notice("kdutien", "Not enough golds!");
+        Farm.Vietnamese();
+        Farm.Press(Row("seedlua").gameObject);
+        Farm.Notice("kdutien", "Không đủ tiền!");
     }
 
     [Fact]

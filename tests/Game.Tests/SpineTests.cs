@@ -26,6 +26,11 @@ public class SpineTests
         Assert.Equal(-5f, skeleton.bones.Items[0].rotation, 3);
         timeline.Apply(skeleton, 0, 5, null, 0.5f);
         Assert.Equal(2.5f, skeleton.bones.Items[0].rotation, 3);
+
+        skeleton.bones.Items[0].rotation = 170;
+        timeline.SetFrame(1, 3, -170);
+        timeline.Apply(skeleton, 0, 5, null, 1);
+        Assert.Equal(190f, skeleton.bones.Items[0].rotation, 3);
     }
 
     [Fact]
@@ -35,9 +40,14 @@ public class SpineTests
         var timeline = new ScaleTimeline(2);
         timeline.SetFrame(0, 0, 1, 1);
         timeline.SetFrame(1, 2, 1.5f, 3);
+        timeline.Apply(skeleton, 0, -1, null, 1);
+        Assert.Equal(2f, skeleton.bones.Items[0].scaleX);
         timeline.Apply(skeleton, 0, 1, null, 1);
         Assert.Equal(2.5f, skeleton.bones.Items[0].scaleX, 3);
         Assert.Equal(2f, skeleton.bones.Items[0].scaleY, 3);
+        timeline.Apply(skeleton, 0, 9, null, 0.5f);
+        Assert.Equal(2.75f, skeleton.bones.Items[0].scaleX, 3);
+        Assert.Equal(2.5f, skeleton.bones.Items[0].scaleY, 3);
         timeline.Apply(skeleton, 0, 9, null, 1);
         Assert.Equal(3f, skeleton.bones.Items[0].scaleX, 3);
         Assert.Equal(3f, skeleton.bones.Items[0].scaleY, 3);

@@ -49,6 +49,16 @@ public static class Farm
         Host.Pointer(to, false); Host.Step();
     }
 
+    /// <summary>A short notice that shows its text and is gone a second later.</summary>
+    public static void Notice(string name, string text)
+    {
+        Assert.Equal(text, GameObject.Find(name + "(Clone)").transform.GetChild(0).GetComponent<Text>().text);
+        Host.Run(0.5f, 0.1f);
+        Assert.NotNull(GameObject.Find(name + "(Clone)"));
+        Host.Run(0.7f, 0.1f);
+        Assert.Null(GameObject.Find(name + "(Clone)"));
+    }
+
     /// <summary>A press on a UI object, as on a button.</summary>
     public static void Press(GameObject ui)
     {
@@ -258,6 +268,7 @@ public class ExtrasTests
         Host.Run(4);
         Assert.True(h.trongcay2.activeSelf);
         h.btntrongcay2();
+        Assert.True(h.muavatnuoi.activeSelf);
         h.btnvatnuoi();
         Assert.True(h.end.activeSelf);
         h.btnend();
@@ -278,10 +289,14 @@ public class ExtrasTests
         ad.ButtonYesWatch();
         Assert.False(Scene.dialoggift.activeSelf);
         Assert.True(Scene.RewardDialog.activeSelf);
+        Assert.Equal(0, Gold.instance.tongvang);
+        TouchCamera.instance.cam = false;
         ad.ButtonConfirm();
         Assert.Equal(300, Gold.instance.tongvang);
         Assert.Equal(10, Gold.instance.tongkimcuong);
         Assert.False(Scene.RewardDialog.activeSelf);
+        Assert.Equal(Vector3.zero, Scene.nenden.transform.localScale);
+        Assert.True(TouchCamera.instance.cam);
 
         System.Environment.SetEnvironmentVariable("ADS_OFFLINE", "1");
         try
@@ -290,8 +305,11 @@ public class ExtrasTests
             ad.ButtonYesWatch();
             Assert.True(Scene.checkMang.activeSelf);
             Assert.Equal(Vector3.one, Scene.nenden.transform.localScale);
+            TouchCamera.instance.cam = false;
             ad.ButtoncheckInternet();
             Assert.False(Scene.checkMang.activeSelf);
+            Assert.Equal(Vector3.zero, Scene.nenden.transform.localScale);
+            Assert.True(TouchCamera.instance.cam);
             Assert.Equal(300, Gold.instance.tongvang);
         }
         finally { System.Environment.SetEnvironmentVariable("ADS_OFFLINE", null); }
@@ -307,33 +325,91 @@ public class ExtrasTests
         t.btnno();
         Assert.False(Scene.quit.activeSelf);
         t.hien();
+        int played = Sound.instance.source.played, shown = MyAdvertisement.shown;
         t.btnyes();
+        Assert.Equal(played + 1, Sound.instance.source.played);
+        Assert.Equal(shown + 1, MyAdvertisement.shown);
         Assert.True(Scene.tks.activeSelf);
+        Host.Run(0.5f, 0.1f);
+        Assert.False(Host.quit);
         Host.Run(1);
         Assert.True(Host.quit);
     }
 
     [Fact]
-    public void MusicAndSoundButtonsMuteAndTheLabelsFollowTheLanguage()
+    public void MusicAndSoundButtonsMuteAndUnmuteAndClickThroughSound()
     {
         Farm.NewFarm();
         var music = GameObject.Find("music");
+        var source = Sound.instance.source;
+        int played = source.played;
         Farm.Press(music);
         Assert.True(music.GetComponent<AudioSource>().mute);
         Assert.Equal("off", music.GetComponent<Image>().sprite.name);
+        Farm.Press(music);
+        Assert.False(music.GetComponent<AudioSource>().mute);
+        Assert.Equal("on", music.GetComponent<Image>().sprite.name);
+        Assert.Equal(played + 2, source.played);
+
         Farm.Press(Sound.instance.gameObject);
-        Assert.True(Sound.instance.source.mute);
-        Assert.Equal("New", Scene.labels.transform.GetChild(0).GetComponent<Text>().text);
-        Assert.Equal("eng", Scene.labels.transform.GetChild(2).GetComponent<Image>().sprite.name);
+        Assert.True(source.mute);
+        Assert.Equal("off", Sound.instance.GetComponent<Image>().sprite.name);
+        Farm.Press(music);
+        Assert.Equal(played + 2, source.played);
+        Farm.Press(Sound.instance.gameObject);
+        Assert.False(source.mute);
+        Assert.Equal("on", Sound.instance.GetComponent<Image>().sprite.name);
+        Assert.Equal(played + 3, source.played);
+    }
+
+    /// <summary>Every text and picture that a script picks by the language, with the dialogs that
+    /// hold them shown so that their scripts start.</summary>
+    static string[] Shown()
+    {
+        var h = Scene.huongDan.GetComponent<huongdan>();
+        var time = Scene.plots[0].transform.GetChild(1);
+        var maxcap = Scene.dialogNhaNongSan.transform.Find("fill").GetComponent<sliderNhaNongSan>().maxcap;
+        var marketLocked = Scene.market.GetComponent<marketScripts>().dialoghien;
+        var tradeLocked = Scene.tradingMarket.GetComponent<showtradeMarket>().dialoghien;
+        var traded = Scene.dialogTrade.transform.Find("gdthanhcong").gameObject;
+        var missing = Scene.forest[2].GetComponent<CayNho>().txtthieu;
+        GameObject[] holders = { Scene.RewardDialog, Scene.checkMang, Scene.huongDan, h.chaomung, h.trongcay, h.end, time.gameObject, maxcap, marketLocked, tradeLocked, traded, missing, Scene.dialogupLV };
+        foreach (var g in holders) g.SetActive(true);
+        Host.Step();
+        System.Func<GameObject, int, string> text = (g, i) => g.transform.GetChild(i).GetComponent<Text>().text;
+        System.Func<GameObject, int, string> picture = (g, i) => g.transform.GetChild(i).GetComponent<Image>().sprite.name;
+        return new[]
+        {
+            text(Scene.labels, 0), text(Scene.labels, 1), picture(Scene.labels, 2), picture(Scene.labels, 3), picture(Scene.labels, 4), picture(Scene.labels, 5),
+            text(Scene.RewardDialog, 0), text(Scene.checkMang, 0), text(h.chaomung, 3), text(h.trongcay, 3), text(h.end, 3),
+            text(time.gameObject, 2), text(time.gameObject, 3), picture(Scene.dialogNhaNongSan, 0), picture(Scene.dialogNhaNongSan, 4),
+            text(GameObject.Find("thoatGame"), 0), missing.GetComponent<Text>().text, text(maxcap, 0), text(marketLocked, 0),
+            text(tradeLocked, 0), text(traded, 0), text(Scene.dialogupLV, 0),
+        };
+    }
+
+    [Fact]
+    public void EachTextAndPictureFollowsTheLanguage()
+    {
+        Farm.NewFarm();
+        Assert.Equal(new[]
+        {
+            "New", "Order", "eng", "eng", "eng", "eng",
+            "Congratulation, you've got:", "Check internet connection!", "Hello! I'm Natasha, farm owner, I will guide you to build and develop a new farm",
+            "Click the lands and then drag the seed on lands to grow up", "let's to build a big lucky farm!",
+            "min", "sec", "titleeng", "upgrade", "Do you want to quit the game?", "Not enough item!", "maximized level",
+            "market is opened at level 3", "trading market is opened at level 3", "transaction succeeds!", "Congratulations, you’ve passed level",
+        }, Shown());
 
         Farm.Vietnamese();
         Farm.Restart();
-        Assert.Equal("Mới", Scene.labels.transform.GetChild(0).GetComponent<Text>().text);
-        Assert.Equal("Đơn hàng", Scene.labels.transform.GetChild(1).GetComponent<Text>().text);
-        Assert.Equal("vni", Scene.labels.transform.GetChild(5).GetComponent<Image>().sprite.name);
-        Assert.Equal("titlevni", Scene.dialogNhaNongSan.transform.GetChild(0).GetComponent<Image>().sprite.name);
-        Scene.plots[0].transform.GetChild(1).gameObject.SetActive(true);
-        Host.Step();
-        Assert.Equal("phút", Scene.plots[0].transform.GetChild(1).GetChild(2).GetComponent<Text>().text);
+        Assert.Equal(new[]
+        {
+            "Mới", "Đơn hàng", "vni", "vni", "vni", "vni",
+            "Chúc mừng! Bạn nhận được:", "Kiểm tra kết nối internet của bạn!", "Xin chào! Tôi là Natasha, chủ trang trại, tôi sẽ hướng dẫn bạn  xây dựng và phát triển một trang trại mới!",
+            "Bạn hãy nhấn vào ô đất và kéo hạt giống qua ô đất để trồng!", "Hãy cùng tôi xây dựng một nông trại thật lớn nhé!",
+            "phút", "giây", "titlevni", "nangcap", "Bạn có muốn thoát game?", "Bạn không đủ vật phẩm!", "Đã max cấp!",
+            "Chợ được mở ở cấp độ 3", "Chợ giao dịch được mở ở cấp độ 3", "Giao dịch thành công!", "Chúc mừng bạn lên cấp!",
+        }, Shown());
     }
 }
