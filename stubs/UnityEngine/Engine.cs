@@ -68,9 +68,9 @@ namespace UnityEngine
         /// <summary>The rigidbody this collider moves with: its own or an ancestor's.</summary>
         internal Rigidbody2D Body()
         {
-            for (Transform t = transform; t != null; t = t.parent)
-                if (t.GetComponent<Rigidbody2D>() != null) return t.GetComponent<Rigidbody2D>();
-            return null;
+            Rigidbody2D body = null;
+            for (Transform t = transform; t != null && body == null; t = t.parent) body = t.GetComponent<Rigidbody2D>();
+            return body;
         }
 
         internal virtual bool Contains(Vector2 p) { return false; }
@@ -117,9 +117,7 @@ namespace UnityEngine
         /// the Ignore Raycast layer (2) is left out, as by default.</summary>
         public static RaycastHit2D Raycast(Vector2 origin, Vector2 direction)
         {
-            var hits = Host.objects.Where(g => g.activeInHierarchy)
-                .SelectMany(g => g.components.OfType<Collider2D>())
-                .Where(c => c.enabled && c.gameObject.layer != 2 && c.Contains(origin)).ToList();
+            var hits = Host.Colliders().Where(c => c.gameObject.layer != 2 && c.Contains(origin)).ToList();
             var top = hits.Select((c, i) => (c, i))
                 .OrderBy(h => h.c.transform.position.z)
                 .ThenByDescending(h => h.c.GetComponent<Renderer>()?.sortingOrder ?? 0)
