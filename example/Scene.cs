@@ -384,7 +384,7 @@ public static partial class Scene
             dynamic d = s;
             d.dialogtime = time; d.min = Min(time); d.sec = Sec(time);
             d.star = star;
-            d.kduta = Notice<kduTA>("kduta", (n, t) => n.text = t);
+            d.kduta = kduta;
             produce(s);
         }
         Add<SpriteRenderer>(Obj(farm, c));
@@ -395,8 +395,11 @@ public static partial class Scene
         return c;
     }
 
+    static GameObject kduta;
+
     static void Animals()
     {
+        kduta = Notice<kduTA>("kduta", (n, t) => n.text = t);
         var gio = Token("Gio", "gio");
         var xo = Token("xo");
         var produce = Flyer<moveNongsan>("produce");
@@ -481,13 +484,16 @@ public static partial class Scene
         Set(t, "min", Min(time));
         Set(t, "sec", Sec(time));
         Set(t, "spr", Add<SpriteRenderer>(time));
-        Set(t, "kdunguyenlieu", Notice<kdunguyenlieu>("kdunguyenlieu", (n, x) => n.text = x));
+        Set(t, "kdunguyenlieu", kdunguyenlieu);
         foreach (var f in new[] { "spmayxay", "spBake", "spmilk", "spbee", "sphoney", "spduong", "spgrill", "sppizza" }) Set(t, f, product);
         return h;
     }
 
+    static GameObject kdunguyenlieu;
+
     static void Buildings()
     {
+        kdunguyenlieu = Notice<kdunguyenlieu>("kdunguyenlieu", (n, x) => n.text = x);
         var toStore = Flyer<moveBake>("product");
         var toWarehouse = Flyer<muaHgiong>("item");
         houses[0] = odat;
