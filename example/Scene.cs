@@ -79,7 +79,7 @@ public static partial class Scene
 
     // ---- the start-up objects ----
 
-    public static GameObject nenden, dialogupLV, dialogNhaNongSan, dialogWarehouse, hatgiong;
+    public static GameObject nenden, dialogupLV, dialogNhaNongSan, dialogWarehouse, hatgiong, shop;
 
     static void StartUp()
     {
@@ -109,6 +109,13 @@ public static partial class Scene
         k.dialogupLV = dialogupLV; k.txtlv = txtlv;
         k.img1 = Picture("img1", dialogupLV); k.img2 = Picture("img2", dialogupLV); k.img3 = Picture("img3", dialogupLV);
         k.img4 = Picture("img4", dialogupLV); k.img5 = Picture("img5", dialogupLV);
+
+        // The shop's frame, closed by a press on nothing (hideShop plays its closing animation):
+        // the shop lists sit in it and its box takes the presses on their rows.
+        shop = Obj("shop");
+        Add<Animator>(shop);
+        Add<BoxCollider2D>(shop);
+        Add<hideShop>(shop);
 
         Add<saveGame>(Obj("saveGame"));
         var mang = Obj("mang");
@@ -148,7 +155,7 @@ public static partial class Scene
         Picture("upgrade", dialogNhaNongSan);
         Add<khonongsan>(dialogNhaNongSan);
         Add<nongSan>(dialogNhaNongSan).item = Row(content, r => Add<managerNhaNongSan>(r).text = r.transform.GetChild(1).GetComponent<Text>());
-        var sns = Add<sliderNhaNongSan>(fill);
+        var sns = Add<sliderNhaNongSan>(dialogNhaNongSan);
         sns.slider = Add<Slider>(fill);
         sns.thieutien = Obj("thieutien", null, false);
         sns.nangcapnongsan = Obj("nangcapnongsan", null, false);
@@ -162,7 +169,7 @@ public static partial class Scene
         var wcontent = Obj("content", dialogWarehouse);
         var wfill = Obj("fill", dialogWarehouse);
         Add<warehouse>(dialogWarehouse).item = Row(wcontent, r => Add<managerWareHouse>(r).text = r.transform.GetChild(1).GetComponent<Text>());
-        var swh = Add<sliderWareHouse>(wfill);
+        var swh = Add<sliderWareHouse>(dialogWarehouse);
         swh.slider = Add<Slider>(wfill);
         swh.thieutien = Obj("thieutien", null, false);
         swh.dialogupgrade = Obj("dialogupgrade", null, false);
@@ -263,19 +270,14 @@ public static partial class Scene
         kdutien = Notice<effectHG>("kdutien", (e, t) => { e.id = 1; e.text = t; });
         star = Flyer<moveStar>("star");
         var harvested = Flyer<moveNongsan>("hieuunghg");
-        var chon = Obj("dialogHG", hatgiong);
         string[] seeds = { "lua", "ngo", "dua", "khoai", "mia", "cachua" };
         for (int i = 0; i < 6; i++)
         {
             var seed = hatgiong.transform.GetChild(6 + i).gameObject;
             seed.transform.localPosition = new Vector3(i - 2.5f, 1.5f, 0);
-            Add<BoxCollider2D>(seed).size = new Vector2(0.8f, 0.8f);
             var drag = Add<keohatgiong>(seed);
             drag.doituongtha = Token(seeds[i]);
             drag.dialog = hatgiong;
-            var tap = Add<dialogHatGiong>(seed);
-            tap.id = i;
-            tap.dialogHG = chon;
         }
         Add<hideHG>(hatgiong);
 
@@ -294,9 +296,10 @@ public static partial class Scene
         }
 
         // The seed shop: its rows are made by ShopNongSan from the template.
-        shopNongSan = Obj("shopNongSan");
+        shopNongSan = Obj("shopNongSan", shop);
         var list = Obj("list", shopNongSan);
         var row = ShopRow(list);
+        Add<Image>(row);
         Add<itemNongSan>(row);
         var buy = Add<muaNongSan>(row);
         buy.gold = row.transform.GetChild(5).GetComponent<Text>();
@@ -371,7 +374,6 @@ public static partial class Scene
         c.layer = 8;
         Add<SpriteRenderer>(c);
         Add<BoxCollider2D>(c).size = new Vector2(2.4f, 2.4f);
-        Add<Rigidbody2D>(c).bodyType = RigidbodyType2D.Kinematic;
         for (int k = 0; k < 4; k++)
         {
             var a = Obj("con" + k, c, false);
@@ -419,7 +421,7 @@ public static partial class Scene
         chickenFarm = Object.Instantiate(coops[5], new Vector3(-6, 3, 0), Quaternion.identity);
         chickenFarm.name = "chicken coop";
 
-        shopAnimal = Obj("shopAnimal");
+        shopAnimal = Obj("shopAnimal", shop);
         var row = ShopRow(Obj("list", shopAnimal));
         Add<itemAnimal>(row);
         var buy = Add<muaVatNuoi>(row);
@@ -439,18 +441,26 @@ public static partial class Scene
     public static GameObject shopHouse, shopTree, dialogmayXay, dialogBake, dialogMilk, dialogHoney, dialogSugarFactory, dialogmeatgrill, dialogPizza;
     public static GameObject[] houses = new GameObject[9];
 
-    /// <summary>A world dialog of recipes: buttons (children 0 on) that drag a token tagged
-    /// with the recipe, then the overlays that lock them (after the buttons).</summary>
+    /// <summary>A world dialog of recipes, or a page of one: buttons (children 0 on) that drag a
+    /// token tagged with the recipe and close the dialog, then the overlays that lock them.</summary>
     static GameObject Recipes(string name, GameObject parent, params string[] tags)
+    {
+        return Recipes(name, parent, new string[0], tags);
+    }
+
+    /// <summary>The same with overlays that lock recipes by experience (levels) before the
+    /// overlays that lock each recipe by stock.</summary>
+    static GameObject Recipes(string name, GameObject parent, string[] levels, string[] tags)
     {
         var d = Hidden(Obj(name, parent));
         for (int i = 0; i < tags.Length; i++)
         {
             var k = Add<KeoBanhMi>(Button(tags[i], d, i - 1.5f, 1.5f));
             k.doituongtha = Token(tags[i]);
-            k.dialog = d;
+            k.dialog = parent ?? d;
         }
-        for (int i = 0; i < tags.Length; i++) Picture("lock" + i, d);
+        foreach (var l in levels) Picture("level " + l, d);
+        foreach (var t in tags) Picture("lock " + t, d);
         return d;
     }
 
@@ -513,7 +523,10 @@ public static partial class Scene
         GameObject.Find("mang").GetComponent<mangIconShop>().obHouse = houses;
 
         Obj("txtthieu", null);
-        dialogmayXay = Recipes("dialogmayXay", null, "botmy", "foodchicken", "foodduck", "foodpig", "foodcow", "foodsheep");
+        // The mill's overlays as lockMilk id 4 reads them: by experience (6-10), by stock (11-16).
+        dialogmayXay = Recipes("dialogmayXay", null, new[] { "foodchicken", "foodduck", "foodcow", "foodpig", "foodsheep" },
+            new[] { "botmy", "foodchicken", "foodduck", "foodcow", "foodpig", "foodsheep" });
+        Add<lockMilk>(dialogmayXay).id = 4;
         Add<test>(dialogmayXay);
         dialogBake = Hidden(Obj("dialogBake"));
         var bread = Recipes("bread", dialogBake, "bread", "longbread", "roundbread", "squarebread");
@@ -531,20 +544,16 @@ public static partial class Scene
         dialogPizza = Recipes("dialogPizza", null, "pizza1", "pizza2", "pizza3", "pizza4");
         Add<lockMilk>(dialogPizza).id = 1;
         Add<hidePizza>(dialogPizza);
-        dialogmeatgrill = Recipes("dialogmeatgrill", null, "grillcow", "grillpig", "toastduck");
+        dialogmeatgrill = Recipes("dialogmeatgrill", null, "grillpig", "grillcow", "toastduck");
         Add<lockMilk>(dialogmeatgrill).id = 2;
         Add<hideMeatgrill>(dialogmeatgrill);
         dialogHoney = Recipes("dialogHoney", null, "honey");
+        Add<lockMilk>(dialogHoney).id = 3;
         Add<hideHoney>(dialogHoney);
         dialogSugarFactory = Recipes("dialogSugarFactory", null, "sugar");
         Add<hideSugar>(dialogSugarFactory);
 
-        // The shop's frame, closed by a press on nothing (hideShop plays its closing animation).
-        var frame = Obj("shop");
-        Add<Animator>(frame);
-        Add<hideShop>(frame);
-
-        shopHouse = Obj("shopHouse");
+        shopHouse = Obj("shopHouse", shop);
         var row = ShopRow(Obj("list", shopHouse));
         row.SetActive(false);
         Add<itemHouse>(row);
@@ -567,7 +576,7 @@ public static partial class Scene
             Add<Checktrungtree>(trees[i]);
         }
         GameObject.Find("mang").GetComponent<mangCayAnQua>().cay = trees;
-        shopTree = Obj("shopTree");
+        shopTree = Obj("shopTree", shop);
         var trow = ShopRow(Obj("list", shopTree));
         Add<itemTree>(trow);
         var plant = Add<muaTree>(trow);

@@ -63,6 +63,8 @@ public class AnimalTests
         Assert.Equal(1, PlayerPrefs.GetInt("demchuong"));
         Assert.Equal(6, coop.GetComponent<Dichuyenchuong>().i);
         Assert.Equal(0, coop.GetComponent<Dichuyenchuong>().j);
+        Assert.Null(coop.GetComponent<Rigidbody2D>());
+        Farm.NoErrors();
 
         Farm.Restart();
         var again = GameObject.Find("cow coop(Clone)");
@@ -280,9 +282,12 @@ public class WarehouseTests
     public void UpgradingTheWarehouseCostsThreeHundredGoldOnce()
     {
         Farm.NewFarm();
-        var fill = Scene.dialogWarehouse.transform.GetChild(2).GetComponent<sliderWareHouse>();
+        var fill = Scene.dialogWarehouse.GetComponent<sliderWareHouse>();
+        Farm.Tap(Scene.nhaKho);
         fill.btnupgrade();
         Assert.True(fill.dialogupgrade.activeSelf);
+        Assert.Equal(Vector3.zero, Scene.dialogWarehouse.transform.localScale);
+        Assert.Equal(Vector3.one, fill.slider.transform.localScale);
         fill.nangcap();
         Assert.True(fill.thieutien.activeSelf);
         Assert.Equal(500, PlayerPrefs.GetInt("tongkho"));

@@ -25,6 +25,12 @@ public class BuildingTests
         Farm.Drag(dialog.transform.Find(recipe).gameObject, Farm.At(house));
     }
 
+    /// <summary>Whether the overlay over a recipe's button is showing.</summary>
+    static bool Locked(GameObject dialog, string recipe, string kind = "lock ")
+    {
+        return dialog.transform.Find(kind + recipe).gameObject.activeSelf;
+    }
+
     static void Rich()
     {
         KinhNghiem.instance.tangexp(5000);
@@ -137,10 +143,16 @@ public class BuildingTests
     public void TheFeedMillGrindsCropsIntoWarehouseGoods()
     {
         Farm.NewFarm();
+        Host.Step();
+        Assert.True(Locked(Scene.dialogmayXay, "foodcow", "level "));
         Rich();
         var mill = Place(1);
         managerNhaNongSan.instance.tanglua();
         managerNhaNongSan.instance.tanglua();
+        Host.Step();
+        Assert.False(Locked(Scene.dialogmayXay, "foodcow", "level "));
+        Assert.False(Locked(Scene.dialogmayXay, "botmy"));
+        Assert.True(Locked(Scene.dialogmayXay, "foodchicken"));
         Farm.Tap(mill);
         Assert.Equal(Vector3.one, Scene.dialogmayXay.transform.localScale);
         Assert.Equal(mill.transform.position.x, Scene.dialogmayXay.transform.position.x);
@@ -191,6 +203,9 @@ public class BuildingTests
         Assert.False(bread.GetChild(7).gameObject.activeSelf);
         Produce(bakery, bread.gameObject, "bread", () => managerNhaNongSan.instance.banhmi1, () => bakery.GetComponent<ClickBakeHouse>().clickdiamon());
         Assert.Equal(3, managerWareHouse.instance.botmy);
+        Farm.Tap(bakery);
+        Assert.Equal(Vector3.one, Scene.dialogBake.transform.localScale);
+        Assert.Equal(Vector3.one, bread.localScale);
         Host.Step();
         Assert.True(bread.GetChild(6).gameObject.activeSelf);
         Assert.False(PlayerPrefs.HasKey("timebake" + bakery.name));
@@ -260,9 +275,13 @@ public class BuildingTests
         Rich();
         var shop = Place(5);
         managerNhaNongSan.instance.tangmatong1();
+        Host.Step();
+        Assert.True(Locked(Scene.dialogHoney, "honey"));
         Make(shop, Scene.dialogHoney, "honey");
         Assert.NotNull(GameObject.Find("kdunguyenlieu(Clone)"));
         managerNhaNongSan.instance.tangmatong1();
+        Host.Step();
+        Assert.False(Locked(Scene.dialogHoney, "honey"));
         Make(shop, Scene.dialogHoney, "honey");
         Assert.Equal(0, managerNhaNongSan.instance.matong1);
         Assert.Equal(100, shop.GetComponent<HoneyFactory>().time);
@@ -315,10 +334,16 @@ public class BuildingTests
         managerNhaNongSan.instance.tangmeatpig();
         managerNhaNongSan.instance.tangmeatpig();
         Host.Step();
-        Assert.False(Scene.dialogmeatgrill.transform.GetChild(3).gameObject.activeSelf);
+        Assert.False(Locked(Scene.dialogmeatgrill, "grillpig"));
+        Assert.True(Locked(Scene.dialogmeatgrill, "grillcow"));
         Produce(grill, Scene.dialogmeatgrill, "grillpig", () => managerNhaNongSan.instance.grillpig, () => grill.GetComponent<meatgrill>().clickdiamond());
         Make(grill, Scene.dialogmeatgrill, "grillcow");
         Assert.NotNull(GameObject.Find("kdunguyenlieu(Clone)"));
+        managerNhaNongSan.instance.tangmeatsheep();
+        managerNhaNongSan.instance.tangmeatsheep();
+        Host.Step();
+        Assert.False(Locked(Scene.dialogmeatgrill, "grillcow"));
+        Assert.True(Locked(Scene.dialogmeatgrill, "grillpig"));
         Make(grill, Scene.dialogmeatgrill, "grillpig");
         Host.Run(3);
         Farm.Restart();
@@ -359,17 +384,20 @@ public class DialogTests
         Farm.NewFarm();
         var dialogs = new[] { Scene.dialogmayXay, Scene.dialogMilk, Scene.dialogPizza, Scene.dialogHoney, Scene.dialogSugarFactory,
             Scene.dialogmeatgrill, Scene.dialogBake, Scene.hatgiong, Scene.Liem, GameObject.Find("dialoggaan"), Scene.toolDialogs[0] };
+        var shop = Scene.shop;
+        TouchCamera.instance.cam = false;
+        Farm.Press(Scene.shopNongSan.transform.GetChild(0).GetChild(1).gameObject);
+        Host.Run(1);
+        Assert.False(shop.GetComponent<Animator>().GetBool("animra"));
         foreach (var d in dialogs) d.transform.localScale = Vector3.one;
         Host.Tap(Nothing);
         foreach (var d in dialogs) Assert.Equal(Vector3.zero, d.transform.localScale);
-
-        var shop = GameObject.Find("shop");
-        TouchCamera.instance.cam = false;
-        Host.Tap(Nothing);
         Assert.True(shop.GetComponent<Animator>().GetBool("animra"));
         Host.Run(1);
-        Assert.False(shop.activeSelf);
+        Assert.False(Scene.shopHouse.activeInHierarchy);
+        Assert.False(Scene.shopNongSan.activeInHierarchy);
         Assert.True(TouchCamera.instance.cam);
+        shop.SetActive(true);
 
         KinhNghiem.instance.tangexp(5000);
         Gold.instance.tangvang(10000);

@@ -26,6 +26,7 @@ public class CropTests
         Assert.Equal(Vector3.one, Scene.hatgiong.transform.localScale);
 
         Farm.Drag(Seed(0), Farm.At(Scene.plots[0]));
+        Assert.Single(Scene.plots, p => p.GetComponent<trongNongSan>().spr.sprite != null);
         Assert.Equal(9, managerHatGiong.instance.lua);
         Assert.Equal(9, PlayerPrefs.GetInt("CountLua"));
         Assert.Equal(0, PlayerPrefs.GetInt("idnongsanodat1"));
@@ -113,16 +114,6 @@ public class CropTests
         Assert.NotNull(Plot(2).spr.sprite);
         Assert.InRange(Plot(2).timeLive, left - 4, left);
     }
-
-    [Fact]
-    public void TappingASeedInTheSeedDialogPlantsThroughTrongcay()
-    {
-        Farm.NewFarm();
-        Farm.Tap(Scene.plots[5]);
-        Farm.Tap(Seed(0));
-        Assert.NotNull(trongNongSan.instance.spr.sprite);
-        Assert.Equal(45, trongNongSan.instance.timeLon);
-    }
 }
 
 /// <summary>The seed shop and the seed counts.</summary>
@@ -171,6 +162,14 @@ public class SeedShopTests
         Farm.Vietnamese();
         Farm.Press(Row("seedlua").gameObject);
         Farm.Notice("kdutien", "Không đủ tiền!");
+
+        PlayerPrefs.SetInt("kinhnghiem", 100);
+        Host.Step();
+        int corn = managerHatGiong.instance.ngo, gold = Gold.instance.tongvang;
+        Farm.Press(Row("seedngo").gameObject);
+        Assert.Equal(corn + 10, managerHatGiong.instance.ngo);
+        Assert.Equal(gold - 70, Gold.instance.tongvang);
+        Farm.NoErrors();
     }
 
     [Fact]
@@ -232,13 +231,17 @@ public class StorehouseTests
     public void UpgradingTheStorehouseCostsThreeHundredGoldOnce()
     {
         Farm.NewFarm();
-        var fill = Scene.dialogNhaNongSan.transform.GetChild(2).GetComponent<sliderNhaNongSan>();
+        var fill = Scene.dialogNhaNongSan.GetComponent<sliderNhaNongSan>();
+        Farm.Tap(Scene.NhaNongSan);
         fill.nangcap();
         Assert.True(fill.nangcapnongsan.activeSelf);
+        Assert.Equal(Vector3.zero, Scene.dialogNhaNongSan.transform.localScale);
+        Assert.Equal(Vector3.one, fill.slider.transform.localScale);
         fill.nangcap2();
         Assert.True(fill.thieutien.activeSelf);
         Assert.Equal(500, PlayerPrefs.GetInt("tongnongsan"));
         Assert.True(TouchCamera.instance.cam);
+        Assert.Equal(Vector3.zero, Scene.nenden.transform.localScale);
 
         Gold.instance.tangvang(300);
         fill.nangcap();

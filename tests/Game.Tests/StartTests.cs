@@ -1,4 +1,5 @@
 using System.Globalization;
+using System.IO;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
@@ -12,12 +13,18 @@ public static class Farm
     /// tutorial is taken as seen unless asked for; the player's language is English unless asked.</summary>
     public static void NewFarm(bool tutorial = false, bool vietnamese = false)
     {
+        System.Console.SetError(errors = new StringWriter());
         if (vietnamese) Vietnamese(); else English();
         PlayerPrefs.file = null;
         PlayerPrefs.DeleteAll();
         if (!tutorial) PlayerPrefs.SetInt("huongdan", 1);
         Farm.Restart();
     }
+
+    static StringWriter errors;
+
+    /// <summary>No exception nor error was logged since the farm was made.</summary>
+    public static void NoErrors() { Assert.Equal("", errors.ToString()); }
 
     /// <summary>The scene built again on the PlayerPrefs that are there, as at the next start.</summary>
     public static void Restart()
@@ -220,7 +227,7 @@ public class StartTests
         Scene.dialogupLV.SetActive(true);
         Host.Step();
         Assert.Equal("Chúc mừng bạn lên cấp!", Scene.dialogupLV.transform.GetChild(0).GetComponent<Text>().text);
-        var max = GameObject.Find("dialogWarehouse").transform.GetChild(2).GetComponent<sliderWareHouse>().maxcap;
+        var max = Scene.dialogWarehouse.GetComponent<sliderWareHouse>().maxcap;
         max.SetActive(true);
         Host.Step();
         Assert.Equal("Đã max cấp!", max.transform.GetChild(0).GetComponent<Text>().text);
@@ -368,7 +375,7 @@ public class ExtrasTests
     {
         var h = Scene.huongDan.GetComponent<huongdan>();
         var time = Scene.plots[0].transform.GetChild(1);
-        var maxcap = Scene.dialogNhaNongSan.transform.Find("fill").GetComponent<sliderNhaNongSan>().maxcap;
+        var maxcap = Scene.dialogNhaNongSan.GetComponent<sliderNhaNongSan>().maxcap;
         var marketLocked = Scene.market.GetComponent<marketScripts>().dialoghien;
         var tradeLocked = Scene.tradingMarket.GetComponent<showtradeMarket>().dialoghien;
         var traded = Scene.dialogTrade.transform.Find("gdthanhcong").gameObject;
