@@ -141,6 +141,8 @@ public class AnimalTests
         dynamic a = first.GetComponent<T>();
         Assert.Equal("standing", first.GetComponent<Spine.Unity.SkeletonAnimation>().AnimationName);
 
+        Farm.Tap(Scene.house);
+        Assert.True(TouchCamera.instance.cam);
         TapPen(pen);
         Assert.Equal(Vector3.one, GameObject.Find(dialog).transform.localScale);
         Assert.Equal(pen.transform.position.x, GameObject.Find(dialog).transform.position.x);

@@ -73,13 +73,14 @@ public static class Farm
         Host.Pointer(At(ui), false, ui); Host.Step();
     }
 
-    /// <summary>A drag that starts on a UI object and ends over the world at the target.</summary>
+    /// <summary>A drag that starts on a UI object and moves over the world, a frame a step,
+    /// to the target.</summary>
     public static void Drag(GameObject from, Vector3 to)
     {
+        Vector3 start = At(from) + new Vector3(0.1f, 0.1f, 0);
         Host.Pointer(At(from), true, from); Host.Step();
-        Host.Pointer(At(from) + new Vector3(0.1f, 0.1f, 0), true, from); Host.Step();
-        Host.Pointer(to - new Vector3(0.05f, 0.05f, 0), true, null); Host.Step();
-        Host.Pointer(to, true, null); Host.Step();
+        Host.Pointer(start, true, from); Host.Step();
+        for (int k = 1; k <= 4; k++) { Host.Pointer(start + (to - start) * (k / 4f), true, null); Host.Step(); }
         Host.Step();
         Host.Pointer(to, false, null); Host.Step();
     }
