@@ -37,7 +37,7 @@ public class BeeFarm : MonoBehaviour
     }
     public void OnMouseUp()
     {
-        if (time > 1)
+        if (time > 0)
         {
             StartCoroutine(hientime());
         }

@@ -45,7 +45,7 @@ public class HoneyFactory : MonoBehaviour {
             else
             {
 				Debug.Log (time);
-                transform.GetChild(5).gameObject.SetActive(false);
+                transform.GetChild(2).gameObject.SetActive(false);
                 transform.GetChild(0).gameObject.SetActive(false);
                 
                 Vector3 vet = gameObject.transform.position;

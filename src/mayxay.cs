@@ -65,7 +65,7 @@ public class mayxay : MonoBehaviour {
 	void OnTriggerEnter2D (Collider2D target) {
 		if (time < 1) {
 			if (target.tag == "botmy") {
-				if (managerNhaNongSan.instance.lua >= 2) {
+				if (managerNhaNongSan.instance.lua >= 3) {
 					managerNhaNongSan.instance.lua--;
 					managerNhaNongSan.instance.giamlua ();
 					bienvatpham = 1;
@@ -79,7 +79,7 @@ public class mayxay : MonoBehaviour {
 				}
 			}
 			if (target.tag == "foodchicken") {
-				if (managerNhaNongSan.instance.ngo >= 2) {
+				if (managerNhaNongSan.instance.ngo >= 3) {
 					managerNhaNongSan.instance.ngo--;
 					managerNhaNongSan.instance.giamngo ();
 					bienvatpham = 2;
@@ -93,7 +93,7 @@ public class mayxay : MonoBehaviour {
 				}
 			}
 			if (target.tag == "foodduck") {
-				if (managerNhaNongSan.instance.ngo >= 2) {
+				if (managerNhaNongSan.instance.ngo >= 3) {
 					managerNhaNongSan.instance.ngo--;
 					managerNhaNongSan.instance.giamngo ();
 					bienvatpham = 3;
@@ -107,7 +107,7 @@ public class mayxay : MonoBehaviour {
 				}
 			}
 			if (target.tag == "foodpig") {
-				if (managerNhaNongSan.instance.khoai >= 2) {
+				if (managerNhaNongSan.instance.khoai >= 3) {
 					managerNhaNongSan.instance.khoai--;
 					managerNhaNongSan.instance.giamkhoai ();
 					bienvatpham = 4;
@@ -121,7 +121,7 @@ public class mayxay : MonoBehaviour {
 				}
 			}
 			if (target.tag == "foodcow") {
-				if (managerNhaNongSan.instance.dua >= 2) {
+				if (managerNhaNongSan.instance.dua >= 3) {
 					managerNhaNongSan.instance.dua--;
 					managerNhaNongSan.instance.giamdua ();
 					bienvatpham = 5;
@@ -135,7 +135,7 @@ public class mayxay : MonoBehaviour {
 				}
 			}
 			if (target.tag == "foodsheep") {
-				if (managerNhaNongSan.instance.cachua >= 2) {
+				if (managerNhaNongSan.instance.cachua >= 3) {
 					managerNhaNongSan.instance.cachua--;
 					managerNhaNongSan.instance.giamcachua ();
 					time = 10;

@@ -38,7 +38,7 @@ public class muaTree : MonoBehaviour, IPointerDownHandler, IPointerUpHandler, IB
 			}
 		}
 		if (id == 2) {
-			if (PlayerPrefs.GetInt ("kinhnghiem") >= 1370 && Gold.instance.tongvang > 300) {
+			if (PlayerPrefs.GetInt ("kinhnghiem") >= 1370 && Gold.instance.tongvang >= 300) {
 				obj = Instantiate (cayle, viTriChuotMua, Quaternion.identity);
 			}
 			if (Gold.instance.tongvang < 300) {
@@ -49,7 +49,7 @@ public class muaTree : MonoBehaviour, IPointerDownHandler, IPointerUpHandler, IB
 
 	public void OnDrag(PointerEventData eventData){
 
-		if (!check) {
+		if (!check && obj != null) {
 			Vector3 viTriChuotMua = Camera.main.ScreenToWorldPoint (Input.mousePosition);
 			viTriChuotMua.z = 0;
 			obj.transform.position = viTriChuotMua;
@@ -59,21 +59,21 @@ public class muaTree : MonoBehaviour, IPointerDownHandler, IPointerUpHandler, IB
 				Destroy (obj);
 				Vector3 posMouse = Camera.main.ScreenToWorldPoint (Input.mousePosition);
 				posMouse.z = 0;
-				if (id == 0 && PlayerPrefs.GetInt ("kinhnghiem") >= 100 && Gold.instance.tongvang > 100) {
+				if (id == 0 && PlayerPrefs.GetInt ("kinhnghiem") >= 100 && Gold.instance.tongvang >= 100) {
 					obj = Instantiate (caytao, posMouse, Quaternion.identity) as GameObject;
 					obj.name = "cay" + PlayerPrefs.GetInt ("dem").ToString ();
 					Rigidbody2D rg = obj.AddComponent<Rigidbody2D> ();
 					rg.bodyType = RigidbodyType2D.Kinematic;
 				}
 
-				if (id == 1 && PlayerPrefs.GetInt ("kinhnghiem") >= 550 && Gold.instance.tongvang > 200) {
+				if (id == 1 && PlayerPrefs.GetInt ("kinhnghiem") >= 550 && Gold.instance.tongvang >= 200) {
 					obj = Instantiate (caydao, posMouse, Quaternion.identity) as GameObject;
 					obj.name = "cay" + PlayerPrefs.GetInt ("dem").ToString ();
 					Rigidbody2D rg = obj.AddComponent<Rigidbody2D> ();
 					rg.bodyType = RigidbodyType2D.Kinematic;
 				}
 
-				if (id == 2 && PlayerPrefs.GetInt ("kinhnghiem") >= 1370 && Gold.instance.tongvang > 300) {
+				if (id == 2 && PlayerPrefs.GetInt ("kinhnghiem") >= 1370 && Gold.instance.tongvang >= 300) {
 					obj = Instantiate (cayle, posMouse, Quaternion.identity) as GameObject;
 					obj.name = "cay" + PlayerPrefs.GetInt ("dem").ToString ();
 					Rigidbody2D rg = obj.AddComponent<Rigidbody2D> ();
@@ -93,6 +93,7 @@ public class muaTree : MonoBehaviour, IPointerDownHandler, IPointerUpHandler, IB
 	public void OnPointerUp(PointerEventData eventData){
 		TouchCamera.instance.cam = false;
 		check = false;
+		if (obj == null) return;
 		if (Checktrungtree.instance.check || eventData.pointerEnter != null) {
 			Destroy (obj);
 			Checktrungtree.instance.check = false;

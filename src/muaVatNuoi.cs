@@ -29,41 +29,41 @@ public class muaVatNuoi : MonoBehaviour, IBeginDragHandler,IDragHandler, IPointe
 		if (id == 0) {
 			obj = Instantiate (ga, viTriChuotMua, Quaternion.identity);
 		}  
-		if(id == 1 && PlayerPrefs.GetInt ("kinhnghiem") > 550)  {
+		if(id == 1 && PlayerPrefs.GetInt ("kinhnghiem") >= 550)  {
 			obj = Instantiate (bo, viTriChuotMua, Quaternion.identity);
 		}
-		if (id == 2 && PlayerPrefs.GetInt ("kinhnghiem") > 1370){
+		if (id == 2 && PlayerPrefs.GetInt ("kinhnghiem") >= 1370){
 			obj = Instantiate (vit, viTriChuotMua, Quaternion.identity);  
 		}
-		if (id == 3 && PlayerPrefs.GetInt ("kinhnghiem") > 2490) {
+		if (id == 3 && PlayerPrefs.GetInt ("kinhnghiem") >= 2490) {
 			obj = Instantiate (heo, viTriChuotMua, Quaternion.identity);
 		}
-		if (id == 4 && PlayerPrefs.GetInt ("kinhnghiem") > 3190) {
+		if (id == 4 && PlayerPrefs.GetInt ("kinhnghiem") >= 3190) {
 			obj = Instantiate (cuu, viTriChuotMua, Quaternion.identity);
 	
 		}
 		if (id == 5 ) {
 
 		}
-		if (id == 6 && PlayerPrefs.GetInt ("kinhnghiem") > 550 && !PlayerPrefs.HasKey("damuabo")) {
+		if (id == 6 && PlayerPrefs.GetInt ("kinhnghiem") >= 550 && !PlayerPrefs.HasKey("damuabo")) {
 			obj = Instantiate (chuongbo, viTriChuotMua, Quaternion.identity);
 
 		}
-		if (id == 7 && PlayerPrefs.GetInt ("kinhnghiem") > 1370 && !PlayerPrefs.HasKey("damuavit")) {
+		if (id == 7 && PlayerPrefs.GetInt ("kinhnghiem") >= 1370 && !PlayerPrefs.HasKey("damuavit")) {
 			obj = Instantiate (chuongvit, viTriChuotMua, Quaternion.identity);
 
 		}
-		if (id == 8 && PlayerPrefs.GetInt ("kinhnghiem") > 2490 && !PlayerPrefs.HasKey("damuaheo")) {
+		if (id == 8 && PlayerPrefs.GetInt ("kinhnghiem") >= 2490 && !PlayerPrefs.HasKey("damuaheo")) {
 			obj = Instantiate (chuongheo, viTriChuotMua, Quaternion.identity);
 
 		}
-		if (id == 9 && PlayerPrefs.GetInt ("kinhnghiem") > 3190 && !PlayerPrefs.HasKey("damuacuu")) {
+		if (id == 9 && PlayerPrefs.GetInt ("kinhnghiem") >= 3190 && !PlayerPrefs.HasKey("damuacuu")) {
 			obj = Instantiate (chuongcuu, viTriChuotMua, Quaternion.identity);
 		
 		}
 	}
 	public void OnDrag(PointerEventData eventData){
-		if (!check) {
+		if (!check && obj != null) {
 			Vector3 viTriChuotMua = Camera.main.ScreenToWorldPoint (Input.mousePosition);
 			viTriChuotMua.z = 0;
 			obj.transform.position = viTriChuotMua;
@@ -123,6 +123,7 @@ public class muaVatNuoi : MonoBehaviour, IBeginDragHandler,IDragHandler, IPointe
 	public void OnPointerUp(PointerEventData eventData){
 		TouchCamera.instance.cam = false;
 		check = false;
+		if (obj == null) return;
 		if (id == 0 || id ==1 || id == 2 || id == 3 || id == 4) {
 			Destroy (obj);
 		}
@@ -163,17 +164,18 @@ public class muaVatNuoi : MonoBehaviour, IBeginDragHandler,IDragHandler, IPointe
 					obj.gameObject.transform.GetChild (5).gameObject.AddComponent<setOder> ();
 					obj.AddComponent<Dichuyenchuong> ();
 				}
-			
-				
-				PlayerPrefs.SetFloat ("xchuong" + id + PlayerPrefs.GetInt ("demchuong"), obj.transform.position.x);
-				PlayerPrefs.SetFloat ("ychuong" + id + PlayerPrefs.GetInt ("demchuong"), obj.transform.position.y);
-				PlayerPrefs.SetInt ("idchuong" + id + PlayerPrefs.GetInt ("demchuong"), id);
+				if (obj.GetComponent<Dichuyenchuong> () == null) {
+					Destroy (obj);
+				} else {
+					PlayerPrefs.SetFloat ("xchuong" + id + PlayerPrefs.GetInt ("demchuong"), obj.transform.position.x);
+					PlayerPrefs.SetFloat ("ychuong" + id + PlayerPrefs.GetInt ("demchuong"), obj.transform.position.y);
+					PlayerPrefs.SetInt ("idchuong" + id + PlayerPrefs.GetInt ("demchuong"), id);
 
 
-				obj.GetComponent<Dichuyenchuong> ().i = id;
-				obj.GetComponent<Dichuyenchuong>().j = PlayerPrefs.GetInt("demchuong");
-				PlayerPrefs.SetInt ("demchuong", PlayerPrefs.GetInt ("demchuong") + 1);
-
+					obj.GetComponent<Dichuyenchuong> ().i = id;
+					obj.GetComponent<Dichuyenchuong>().j = PlayerPrefs.GetInt("demchuong");
+					PlayerPrefs.SetInt ("demchuong", PlayerPrefs.GetInt ("demchuong") + 1);
+				}
 			}
 			obj.gameObject.transform.GetChild (4).GetComponent<SpriteRenderer> ().sortingLayerName = "Default";
 			obj.gameObject.transform.GetChild (5).GetComponent<SpriteRenderer> ().sortingLayerName = "Default";

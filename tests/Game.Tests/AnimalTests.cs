@@ -99,6 +99,40 @@ public class AnimalTests
     }
 
     [Fact]
+    public void ACoopFromItsUnlockIsBoughtButALockedOrUnpaidOneCostsNothingAndDoesNotComeBack()
+    {
+        Farm.NewFarm();
+        PlayerPrefs.SetInt("kinhnghiem", 549);
+        Host.Step();
+        Gold.instance.tangvang(1000);
+        int gold = Gold.instance.tongvang;
+        Farm.Drag(ShopRow(6).gameObject, Ground);
+        Host.Step();
+        Assert.Equal(gold, Gold.instance.tongvang);
+        Assert.False(PlayerPrefs.HasKey("damuabo"));
+
+        PlayerPrefs.SetInt("kinhnghiem", 550);
+        Host.Step();
+        gold = Gold.instance.tongvang;
+        Farm.Drag(ShopRow(6).gameObject, Ground);
+        Host.Step();
+        Assert.Equal(gold - 150, Gold.instance.tongvang);
+        Assert.NotNull(GameObject.Find("cow coop(Clone)"));
+
+        PlayerPrefs.SetInt("kinhnghiem", 1370);
+        Host.Step();
+        Gold.instance.giamvang(Gold.instance.tongvang - 100);
+        Farm.Drag(ShopRow(7).gameObject, new Vector3(6, -5, 0));
+        Host.Step();
+        Assert.Equal(100, Gold.instance.tongvang);
+        Assert.Null(GameObject.Find("duck coop(Clone)"));
+        Farm.Restart();
+        Assert.Null(GameObject.Find("duck coop(Clone)"));
+        Assert.NotNull(GameObject.Find("cow coop(Clone)"));
+        Farm.NoErrors();
+    }
+
+    [Fact]
     public void BuyingAnAnimalIntoItsPenShowsTheNextOneUpToFour()
     {
         Farm.NewFarm();

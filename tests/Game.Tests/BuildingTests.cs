@@ -148,16 +148,18 @@ public class BuildingTests
         Rich();
         var mill = Place(1);
         managerNhaNongSan.instance.tanglua();
-        managerNhaNongSan.instance.tanglua();
         Host.Step();
         Assert.False(Locked(Scene.dialogmayXay, "foodcow", "level "));
-        Assert.False(Locked(Scene.dialogmayXay, "botmy"));
         Assert.True(Locked(Scene.dialogmayXay, "foodchicken"));
         Farm.Tap(mill);
         Assert.Equal(Vector3.one, Scene.dialogmayXay.transform.localScale);
         Assert.Equal(mill.transform.position.x, Scene.dialogmayXay.transform.position.x);
         Make(mill, Scene.dialogmayXay, "botmy");
-        Assert.Equal(1, managerNhaNongSan.instance.lua);
+        Assert.Equal(2, managerNhaNongSan.instance.lua);
+        Assert.Equal(0, mill.GetComponent<mayxay>().time);
+        managerNhaNongSan.instance.lua++;
+        Make(mill, Scene.dialogmayXay, "botmy");
+        Assert.Equal(0, managerNhaNongSan.instance.lua);
         Assert.Equal(10, mill.GetComponent<mayxay>().time);
         TimeDialogShows(mill);
         Host.Run(9);
@@ -260,12 +262,16 @@ public class BuildingTests
         Assert.InRange(bees.GetComponent<BeeFarm>().time, 88, 96);
         Gold.instance.tangkimcuong(1);
         bees.GetComponent<BeeFarm>().clickdiamond();
+        Farm.Tap(bees);
+        Assert.Equal(0, managerNhaNongSan.instance.matong1);
         Host.Run(2);
         Assert.True(bees.transform.GetChild(5).gameObject.activeSelf);
         Farm.Tap(bees);
         Assert.Equal(1, managerNhaNongSan.instance.matong1);
         Assert.False(bees.transform.GetChild(5).gameObject.activeSelf);
         Assert.Equal(100, bees.GetComponent<BeeFarm>().time);
+        Host.Run(50);
+        Assert.InRange(bees.GetComponent<BeeFarm>().time, 48, 52);
     }
 
     [Fact]
@@ -295,6 +301,7 @@ public class BuildingTests
         Assert.True(shop.transform.GetChild(2).gameObject.activeSelf);
         Farm.Tap(shop);
         Assert.Equal(1, managerNhaNongSan.instance.matong2);
+        Assert.False(shop.transform.GetChild(2).gameObject.activeSelf);
         Assert.False(PlayerPrefs.HasKey("timehoney"));
     }
 

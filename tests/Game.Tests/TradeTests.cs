@@ -160,6 +160,29 @@ public class TradeTests
     }
 
     [Fact]
+    public void ATreeAtExactlyItsPriceIsPlantedAndALockedOneCostsNothing()
+    {
+        Farm.NewFarm();
+        PlayerPrefs.SetInt("kinhnghiem", 600);
+        Host.Step();
+        Gold.instance.giamvang(Gold.instance.tongvang - 400);
+        var list = Scene.shopTree.transform.GetChild(0);
+        Farm.Drag(list.GetChild(3).gameObject, new Vector3(6, -5, 0));
+        Host.Step();
+        Assert.Equal(400, Gold.instance.tongvang);
+        Assert.Equal(0, PlayerPrefs.GetInt("dem"));
+
+        Gold.instance.giamvang(200);
+        Farm.Drag(list.GetChild(2).gameObject, new Vector3(6, -5, 0));
+        Host.Step();
+        Assert.Equal(0, Gold.instance.tongvang);
+        Assert.Equal(1, PlayerPrefs.GetInt("idcayanqua10"));
+        Farm.Restart();
+        Assert.NotNull(GameObject.Find("cay0"));
+        Farm.NoErrors();
+    }
+
+    [Fact]
     public void TheTreeShopListsApplePeachAndPear()
     {
         Farm.NewFarm(vietnamese: true);
