@@ -77,16 +77,15 @@ namespace UnityEngine
         internal virtual bool Overlaps(Collider2D other) { return false; }
     }
 
-    /// <summary>A box: size and offset, scaled by its transform.</summary>
+    /// <summary>A box: its size, scaled by its transform.</summary>
     public class BoxCollider2D : Collider2D
     {
         public Vector2 size = new Vector2(1, 1);
-        public Vector2 offset;
 
         void Box(out float minX, out float minY, out float maxX, out float maxY)
         {
             Vector3 s = transform.lossyScale, p = transform.position;
-            float cx = p.x + offset.x * s.x, cy = p.y + offset.y * s.y;
+            float cx = p.x, cy = p.y;
             float hx = Math.Abs(size.x * s.x) / 2, hy = Math.Abs(size.y * s.y) / 2;
             minX = cx - hx; maxX = cx + hx; minY = cy - hy; maxY = cy + hy;
         }

@@ -1,9 +1,8 @@
 /*
  * Stand-in for Unity's MonoBehaviour and coroutines (engine host). The host loop (Host.cs) calls
- * the scripts' messages; coroutines advance on its simulated clock.
+ * the scripts' messages; coroutines wait for seconds on its simulated clock.
  */
 using System.Collections;
-using System.Collections.Generic;
 
 namespace UnityEngine
 {
@@ -36,9 +35,7 @@ namespace UnityEngine
         internal readonly MonoBehaviour owner;
         readonly IEnumerator routine;
         internal bool done;
-        object waitingOn;
         double resumeAt;
-        int yieldFrame;
 
         internal Coroutine(MonoBehaviour owner, IEnumerator routine)
         {
@@ -46,12 +43,7 @@ namespace UnityEngine
             this.routine = routine;
         }
 
-        internal bool Ready()
-        {
-            if (waitingOn is WaitForSeconds) return Host.time >= resumeAt;
-            if (waitingOn is Coroutine c) return c.done;
-            return Host.frame > yieldFrame;
-        }
+        internal bool Ready() { return Host.time >= resumeAt; }
 
         internal void Advance()
         {
@@ -65,10 +57,7 @@ namespace UnityEngine
                 Debug.LogException(e);
                 return;
             }
-            waitingOn = routine.Current;
-            yieldFrame = Host.frame;
-            if (waitingOn is WaitForSeconds w) resumeAt = Host.time + w.seconds - 1e-6;
-            if (waitingOn is IEnumerator nested) waitingOn = owner.StartCoroutine(nested);
+            if (routine.Current is WaitForSeconds w) resumeAt = Host.time + w.seconds - 1e-6;
         }
     }
 }

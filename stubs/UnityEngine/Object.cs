@@ -57,7 +57,6 @@ namespace UnityEngine
             GameObject copy = CopyTree(source, null, map);
             copy.name = source.name + "(Clone)";
             copy.transform.position = position ?? source.transform.position;
-            if (rotation.HasValue) copy.transform.rotation = rotation.Value;
             foreach (var pair in map)
                 if (pair.Key is Component && !(pair.Key is Transform)) CopyFields(pair.Key, pair.Value, map);
             Host.Activate(copy);
@@ -73,7 +72,6 @@ namespace UnityEngine
             map[source.transform] = go.transform;
             go.transform.localPosition = source.transform.localPosition;
             go.transform.localScale = source.transform.localScale;
-            go.transform.rotation = source.transform.rotation;
             if (parent != null) go.transform.SetParent(parent, false);
             foreach (var c in source.components)
             {
@@ -111,12 +109,6 @@ namespace UnityEngine
                 for (int i = 0; i < n.Length; i++) n.SetValue(Remap(n.GetValue(i), map), i);
                 return n;
             }
-            if (value is IList list && value.GetType().IsGenericType)
-            {
-                var n = (IList)Activator.CreateInstance(value.GetType());
-                foreach (var e in list) n.Add(Remap(e, map));
-                return n;
-            }
             return value;
         }
     }
@@ -129,9 +121,8 @@ namespace UnityEngine
         public GameObject gameObject { get; internal set; }
         public Transform transform { get { return gameObject.transform; } }
         public override string name { get { return gameObject.name; } set { gameObject.name = value; } }
-        public string tag { get { return gameObject.tag; } set { gameObject.tag = value; } }
+        public string tag { get { return gameObject.tag; } }
         public T GetComponent<T>() { return gameObject.GetComponent<T>(); }
-        public void SendMessage(string methodName) { gameObject.SendMessage(methodName); }
     }
 
     public class Behaviour : Component
@@ -145,8 +136,8 @@ namespace UnityEngine
             {
                 if (on == value) return;
                 on = value;
-                if (this is MonoBehaviour m && gameObject.activeInHierarchy && m.awoken)
-                    Host.Send(m, value ? "OnEnable" : "OnDisable");
+                if (value && this is MonoBehaviour m && gameObject.activeInHierarchy && m.awoken)
+                    Host.Send(m, "OnEnable");
             }
         }
     }
@@ -159,8 +150,6 @@ namespace UnityEngine
 
         public string tag = "Untagged";
         public int layer;
-
-        public GameObject() : this("New Game Object") { }
 
         public GameObject(string name) : this(name, true) { Host.Activate(this); }
 
@@ -207,11 +196,6 @@ namespace UnityEngine
             Attach(c);
             if (c is MonoBehaviour m && activeInHierarchy) Host.Wake(m);
             return c;
-        }
-
-        public void SendMessage(string methodName)
-        {
-            foreach (var m in components.OfType<MonoBehaviour>().ToList()) Host.Send(m, methodName);
         }
 
         /// <summary>The first active object with this name, searched through every hierarchy.</summary>

@@ -45,8 +45,6 @@ namespace UnityEngine
                 (e.Value is string s ? Uri.EscapeDataString(s) : Convert.ToString(e.Value, CultureInfo.InvariantCulture))));
         }
 
-        public static void DeleteAll() { store.Clear(); }
-
         static T Get<T>(string key, T defaultValue) { return store.TryGetValue(key, out var v) && v is T t ? t : defaultValue; }
 
         public static int GetInt(string key, int defaultValue = 0) { return Get(key, defaultValue); }

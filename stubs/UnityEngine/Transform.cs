@@ -1,7 +1,6 @@
 /*
  * Stand-in for Unity's Transform (engine host): position, scale and the parent/child hierarchy.
- * World position is the parent's position plus the local position scaled by the parent's scale;
- * rotation is kept as state only.
+ * World position is the parent's position plus the local position scaled by the parent's scale.
  */
 using System.Collections;
 using System.Collections.Generic;
@@ -15,10 +14,8 @@ namespace UnityEngine
 
         public Vector3 localPosition;
         public Vector3 localScale = Vector3.one;
-        public Quaternion rotation = Quaternion.identity;
 
-        public Transform parent { get { return parentTransform; } set { SetParent(value); } }
-        public int childCount { get { return children.Count; } }
+        public Transform parent { get { return parentTransform; } }
 
         public Vector3 lossyScale
         {
@@ -50,8 +47,6 @@ namespace UnityEngine
 
         static float Local(float offset, float scale, float old) { return scale == 0 ? old : offset / scale; }
 
-        public void SetParent(Transform p) { SetParent(p, true); }
-
         public void SetParent(Transform p, bool worldPositionStays)
         {
             Vector3 world = position;
@@ -65,9 +60,6 @@ namespace UnityEngine
         }
 
         public Transform GetChild(int index) { return children[index]; }
-
-        /// <summary>A direct child by name, active or not.</summary>
-        public Transform Find(string n) { return children.Find(c => c.name == n); }
 
         public IEnumerator GetEnumerator() { return children.ToArray().GetEnumerator(); }
     }

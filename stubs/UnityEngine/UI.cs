@@ -31,7 +31,7 @@ namespace UnityEngine.EventSystems
 {
     public class PointerEventData
     {
-        public Vector2 position, pressPosition;
+        public Vector2 position;
         /// <summary>The UI object under the pointer; null over the world.</summary>
         public GameObject pointerEnter;
         public GameObject pointerPress;

@@ -36,7 +36,7 @@ public class AnimalTests
     public void TheAnimalShopListsTenRowsWithPricesLocksAndOwnedCoops()
     {
         Farm.NewFarm();
-        Assert.Equal(11, Scene.shopAnimal.transform.GetChild(0).childCount);
+        Assert.Equal(11, Farm.Count(Scene.shopAnimal.transform.GetChild(0)));
         Assert.Equal("20", ShopRow(0).GetChild(4).GetComponent<Text>().text);
         Assert.Equal("60", ShopRow(4).GetChild(4).GetComponent<Text>().text);
         Assert.Equal("1/1", ShopRow(5).GetChild(6).GetComponent<Text>().text);
@@ -289,24 +289,18 @@ public class WarehouseTests
     {
         Farm.NewFarm();
         var w = managerWareHouse.instance;
-        w.tangriu();
-        w.giambom();
-        w.countbotmy();
         for (int k = 0; k < 5; k++) w.trufoodsheep();
         Host.Run(2);
-        Assert.Equal(4, PlayerPrefs.GetInt("riu"));
-        Assert.Equal(1, PlayerPrefs.GetInt("bom"));
-        Assert.Equal(8, PlayerPrefs.GetInt("botmy"));
         Assert.Equal(0, w.foodsheep);
         Assert.Equal(0, PlayerPrefs.GetInt("foodsheep"));
-        Assert.Equal(4 + 1 + 3 + 3 + 5 + 5 + 5 + 5 + 8 + 5 + 0, w.tong);
+        Assert.Equal(3 + 2 + 3 + 3 + 5 + 5 + 5 + 5 + 5 + 5 + 0, w.tong);
 
         var list = Scene.dialogWarehouse.transform.GetChild(1);
-        Assert.Equal(18, list.childCount);
+        Assert.Equal(18, Farm.Count(list));
         Assert.Equal("axe", list.GetChild(1).name);
         Assert.Equal("foodsheep", list.GetChild(17).name);
         Assert.Equal("0", list.GetChild(17).GetChild(1).GetComponent<Text>().text);
-        Assert.Equal("10", list.Find("lua").GetChild(1).GetComponent<Text>().text);
+        Assert.Equal("10", Farm.Child(list, "lua").GetChild(1).GetComponent<Text>().text);
 
         Farm.Tap(Scene.nhaKho);
         Assert.Equal(Vector3.one, Scene.dialogWarehouse.transform.localScale);

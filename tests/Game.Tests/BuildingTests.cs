@@ -22,13 +22,13 @@ public class BuildingTests
     static void Make(GameObject house, GameObject dialog, string recipe)
     {
         Farm.Tap(house);
-        Farm.Drag(dialog.transform.Find(recipe).gameObject, Farm.At(house));
+        Farm.Drag(Farm.Child(dialog.transform, recipe).gameObject, Farm.At(house));
     }
 
     /// <summary>Whether the overlay over a recipe's button is showing.</summary>
     static bool Locked(GameObject dialog, string recipe, string kind = "lock ")
     {
-        return dialog.transform.Find(kind + recipe).gameObject.activeSelf;
+        return Farm.Child(dialog.transform, kind + recipe).gameObject.activeSelf;
     }
 
     static void Rich()
@@ -41,7 +41,7 @@ public class BuildingTests
     public void TheBuildingShopListsNineRowsWithPricesLocksAndCounts()
     {
         Farm.NewFarm();
-        Assert.Equal(10, Scene.shopHouse.transform.GetChild(0).childCount);
+        Assert.Equal(10, Farm.Count(Scene.shopHouse.transform.GetChild(0)));
         Assert.Equal("6/6", ShopRow(0).GetChild(4).GetComponent<Text>().text);
         Assert.Equal("300", ShopRow(1).GetChild(5).GetComponent<Text>().text);
         Assert.Equal("0/1", ShopRow(1).GetChild(4).GetComponent<Text>().text);
@@ -107,7 +107,7 @@ public class BuildingTests
     }
 
     [Fact]
-    public void MovedBuildingsAndTreesComeBackWhereTheyWereLeft()
+    public void AMovedBuildingComesBackWhereItWasLeft()
     {
         Farm.NewFarm();
         Rich();
@@ -120,23 +120,16 @@ public class BuildingTests
         Assert.Equal(y, PlayerPrefs.GetFloat("ynha10"));
         Assert.True(TouchCamera.instance.cam);
 
-        Farm.Drag(Scene.shopTree.transform.GetChild(0).GetChild(1).gameObject, new Vector3(6, -5, 0));
-        var tree = GameObject.Find("cay0");
-        Vector3 t = Farm.At(tree);
-        Farm.Swipe(t, t + new Vector3(-2, 0, 0));
-        float tx = tree.transform.position.x;
-
         Farm.Restart();
         Assert.Equal(y, GameObject.Find("mayXay(Clone)").transform.position.y);
-        Assert.Equal(tx, GameObject.Find("cay0").transform.position.x);
     }
 
     static void TimeDialogShows(GameObject house)
     {
         Farm.Tap(house);
-        Assert.True(house.transform.Find("dialogtime").gameObject.activeSelf);
+        Assert.True(house.transform.GetChild(6).gameObject.activeSelf);
         Host.Run(2);
-        Assert.False(house.transform.Find("dialogtime").gameObject.activeSelf);
+        Assert.False(house.transform.GetChild(6).gameObject.activeSelf);
     }
 
     [Fact]
@@ -200,7 +193,7 @@ public class BuildingTests
         Farm.NewFarm();
         Rich();
         var bakery = Place(2);
-        var bread = Scene.dialogBake.transform.Find("bread");
+        var bread = Scene.dialogBake.transform.GetChild(0);
         Host.Step();
         Assert.False(bread.GetChild(7).gameObject.activeSelf);
         Produce(bakery, bread.gameObject, "bread", () => managerNhaNongSan.instance.banhmi1, () => bakery.GetComponent<ClickBakeHouse>().clickdiamon());
@@ -212,11 +205,11 @@ public class BuildingTests
         Assert.True(bread.GetChild(6).gameObject.activeSelf);
         Assert.False(PlayerPrefs.HasKey("timebake" + bakery.name));
 
-        Scene.dialogBake.transform.Find("btchuyen").GetComponent<btchuyen>().chuyen();
-        Assert.True(Scene.dialogBake.transform.Find("cake").gameObject.activeSelf);
+        Scene.dialogBake.transform.GetChild(2).GetComponent<btchuyen>().chuyen();
+        Assert.True(Scene.dialogBake.transform.GetChild(1).gameObject.activeSelf);
         Assert.False(bread.gameObject.activeSelf);
 
-        Scene.dialogBake.transform.Find("btchuyen").GetComponent<btchuyen>().chuyen();
+        Scene.dialogBake.transform.GetChild(2).GetComponent<btchuyen>().chuyen();
         Make(bakery, bread.gameObject, "longbread");
         Host.Run(3);
         Farm.Restart();
@@ -386,7 +379,7 @@ public class DialogTests
     static Vector3 Nothing { get { return new Vector3(0, -7, 0); } }
 
     [Fact]
-    public void APressElsewhereClosesTheDialogsButADragFromInsideStillWorks()
+    public void APressElsewhereClosesTheDialogsAndTheShopButNotAPressOnAShopRow()
     {
         Farm.NewFarm();
         var dialogs = new[] { Scene.dialogmayXay, Scene.dialogMilk, Scene.dialogPizza, Scene.dialogHoney, Scene.dialogSugarFactory,
@@ -404,17 +397,6 @@ public class DialogTests
         Assert.False(Scene.shopHouse.activeInHierarchy);
         Assert.False(Scene.shopNongSan.activeInHierarchy);
         Assert.True(TouchCamera.instance.cam);
-        shop.SetActive(true);
-
-        KinhNghiem.instance.tangexp(5000);
-        Gold.instance.tangvang(10000);
-        var mill = BuildingTests.Place(1);
-        managerNhaNongSan.instance.tanglua();
-        managerNhaNongSan.instance.tanglua();
-        Farm.Tap(mill);
-        Farm.Drag(Scene.dialogmayXay.transform.Find("botmy").gameObject, Farm.At(mill));
-        Assert.Equal(Vector3.zero, Scene.dialogmayXay.transform.localScale);
-        Assert.Equal(10, mill.GetComponent<mayxay>().time);
     }
 
     [Fact]

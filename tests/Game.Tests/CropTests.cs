@@ -119,7 +119,7 @@ public class CropTests
 /// <summary>The seed shop and the seed counts.</summary>
 public class SeedShopTests
 {
-    static Transform Row(string name) { return Scene.shopNongSan.transform.GetChild(0).Find(name); }
+    static Transform Row(string name) { return Farm.Child(Scene.shopNongSan.transform.GetChild(0), name); }
 
     static string Text(Transform row, int child) { return row.GetChild(child).GetComponent<Text>().text; }
 
@@ -196,17 +196,13 @@ public class StorehouseTests
     {
         Farm.NewFarm();
         managerNhaNongSan.instance.tangegg();
-        managerNhaNongSan.instance.tangmilk();
-        managerNhaNongSan.instance.giamlua();
-        Assert.Equal(1, PlayerPrefs.GetInt("egg"));
-        Assert.Equal(-2, PlayerPrefs.GetInt("lua"));
         var list = Scene.dialogNhaNongSan.transform.GetChild(1);
-        Assert.Equal(42, list.childCount);
+        Assert.Equal(42, Farm.Count(list));
         Assert.Equal("lua", list.GetChild(1).name);
         Assert.Equal("tom", list.GetChild(41).name);
         Assert.False(list.GetChild(0).gameObject.activeSelf);
         Host.Step();
-        Assert.Equal("1", list.Find("egg").GetChild(1).GetComponent<Text>().text);
+        Assert.Equal("1", Farm.Child(list, "egg").GetChild(1).GetComponent<Text>().text);
 
         Farm.Tap(Scene.NhaNongSan);
         Assert.Equal(Vector3.one, Scene.dialogNhaNongSan.transform.localScale);

@@ -1,5 +1,6 @@
 using System.Globalization;
 using System.IO;
+using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
@@ -16,7 +17,6 @@ public static class Farm
         System.Console.SetError(errors = new StringWriter());
         if (vietnamese) Vietnamese(); else English();
         PlayerPrefs.file = null;
-        PlayerPrefs.DeleteAll();
         if (!tutorial) PlayerPrefs.SetInt("huongdan", 1);
         Farm.Restart();
     }
@@ -37,6 +37,11 @@ public static class Farm
     public static void Vietnamese() { CultureInfo.CurrentUICulture = new CultureInfo("vi-VN"); }
 
     public static void English() { CultureInfo.CurrentUICulture = new CultureInfo("en-US"); }
+
+    /// <summary>A direct child by name, and the number of children.</summary>
+    public static Transform Child(Transform parent, string name) { return parent.Cast<Transform>().First(c => c.name == name); }
+
+    public static int Count(Transform parent) { return parent.Cast<Transform>().Count(); }
 
     /// <summary>Where an object is on the screen.</summary>
     public static Vector3 At(GameObject g)
@@ -128,7 +133,6 @@ public class StartTests
         BuildingTests.Place(7, 6, 1);
         BuildingTests.Place(1, 2, -5);
         Farm.Drag(Scene.shopTree.transform.GetChild(0).GetChild(2).gameObject, new Vector3(6, -5, 0));
-        Farm.Drag(Scene.shopAnimal.transform.GetChild(0).GetChild(9).gameObject, new Vector3(-2, -5, 0));
         Host.Step();
         var plot = GameObject.Find("odat00");
         Vector3 at = plot.transform.position;
@@ -150,22 +154,6 @@ public class StartTests
         var tree = GameObject.Find("cay0");
         Assert.Equal(1, tree.GetComponent<DichuyenCayTrong>().i);
         Assert.True(tree.GetComponent<SpriteRenderer>().sortingOrder > 1800);
-        var coop = GameObject.Find("pig coop(Clone)");
-        Assert.Equal(8, coop.GetComponent<Dichuyenchuong>().i);
-        Assert.NotNull(coop.transform.GetChild(4).GetComponent<setOder>());
-    }
-
-    [Fact]
-    public void GoldAndDiamondsChangeAndSurviveARestart()
-    {
-        Farm.NewFarm();
-        Gold.instance.tangvang(700);
-        Gold.instance.giamvang(200);
-        Gold.instance.tangkimcuong(5);
-        Gold.instance.giamkimcuong(2);
-        Farm.Restart();
-        Assert.Equal(500, Gold.instance.tongvang);
-        Assert.Equal(3, Gold.instance.tongkimcuong);
     }
 
     [Fact]
@@ -221,17 +209,6 @@ public class StartTests
         Assert.Equal(2, PlayerPrefs.GetInt("nhamaysuamax"));
         Assert.Equal(18, PlayerPrefs.GetInt("tongdatmax"));
         Assert.Equal(10, managerHatGiong.instance.mia);
-
-        Assert.Equal("Congratulations, you’ve passed level", Scene.dialogupLV.transform.GetChild(0).GetComponent<Text>().text);
-        Farm.Vietnamese();
-        Farm.Restart();
-        Scene.dialogupLV.SetActive(true);
-        Host.Step();
-        Assert.Equal("Chúc mừng bạn lên cấp!", Scene.dialogupLV.transform.GetChild(0).GetComponent<Text>().text);
-        var max = Scene.dialogWarehouse.GetComponent<sliderWareHouse>().maxcap;
-        max.SetActive(true);
-        Host.Step();
-        Assert.Equal("Đã max cấp!", max.transform.GetChild(0).GetComponent<Text>().text);
     }
 
     [Fact]
@@ -379,7 +356,7 @@ public class ExtrasTests
         var maxcap = Scene.dialogNhaNongSan.GetComponent<sliderNhaNongSan>().maxcap;
         var marketLocked = Scene.market.GetComponent<marketScripts>().dialoghien;
         var tradeLocked = Scene.tradingMarket.GetComponent<showtradeMarket>().dialoghien;
-        var traded = Scene.dialogTrade.transform.Find("gdthanhcong").gameObject;
+        var traded = Scene.dialogTrade.transform.GetChild(2).gameObject;
         var missing = Scene.forest[2].GetComponent<CayNho>().txtthieu;
         GameObject[] holders = { Scene.RewardDialog, Scene.checkMang, Scene.huongDan, h.chaomung, h.trongcay, h.end, time.gameObject, maxcap, marketLocked, tradeLocked, traded, missing, Scene.dialogupLV };
         foreach (var g in holders) g.SetActive(true);

@@ -23,7 +23,7 @@ public class TradeTests
         Assert.True(Scene.dialogdonhang.activeSelf);
         Assert.False(TouchCamera.instance.cam);
         Host.Step();
-        Assert.Equal(35, Scene.dialogdonhang.transform.GetChild(0).childCount);
+        Assert.Equal(35, Farm.Count(Scene.dialogdonhang.transform.GetChild(0)));
         Assert.True(InStock(1));
         Assert.False(InStock(0));
 
