@@ -3,7 +3,6 @@
  * components, with the lifecycle the game's scripts rely on. Nothing is drawn.
  */
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
