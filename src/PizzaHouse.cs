@@ -318,13 +318,15 @@ public class PizzaHouse : MonoBehaviour
         min.text = (Mathf.FloorToInt(time / 60) + "");
         sec.text = (Mathf.FloorToInt(time % 60) + "");
         // The next tick is a new coroutine rather than a loop. When time falls below 1 the chain
-        // stops, child 0 is scaled back up to show the pizza and child 4 is shown.
+        // stops, the in-progress sign (child 3) is hidden, child 0 is scaled back up to show the
+        // pizza and child 4 is shown.
         if (time > 0)
         {
             StartCoroutine(sxpizza());
         }
         if (time < 1)
         {
+            transform.GetChild(3).gameObject.SetActive(false);
             transform.GetChild(0).localScale = new Vector3(1, 1, 1);
             transform.GetChild(4).gameObject.SetActive(true);
         }

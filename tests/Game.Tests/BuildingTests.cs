@@ -182,9 +182,11 @@ public class BuildingTests
         Assert.Equal(0, Gold.instance.tongkimcuong);
         Host.Run(2);
         Assert.True(house.transform.GetChild(4).gameObject.activeSelf);
+        Assert.False(house.transform.GetChild(3).gameObject.activeSelf);
         Farm.Tap(house);
         Assert.Equal(before + 1, product());
         Assert.False(house.transform.GetChild(4).gameObject.activeSelf);
+        Assert.False(house.transform.GetChild(3).gameObject.activeSelf);
     }
 
     [Fact]
@@ -370,6 +372,11 @@ public class BuildingTests
         Assert.Equal(0, managerNhaNongSan.instance.rau);
         Make(oven, Scene.dialogPizza, "pizza2");
         Assert.Equal(0, oven.GetComponent<PizzaHouse>().time);
+        for (int k = 0; k < 2; k++) { managerNhaNongSan.instance.tangot(); managerNhaNongSan.instance.tangrau(); }
+        Host.Step();
+        Make(oven, Scene.dialogPizza, "pizza1");
+        Assert.True(oven.transform.GetChild(3).gameObject.activeSelf);
+        Farm.NoErrors();
     }
 }
 
