@@ -82,14 +82,14 @@ public class CayNho : MonoBehaviour
     }
     IEnumerator hieuungcua()
     {
-        GameObject.Find(PlayerPrefs.GetString("huycayrung")).transform.GetChild(2).gameObject.SetActive(true); // hien ra bui bui
+        GameObject.Find(PlayerPrefs.GetString("huycayrungcua")).transform.GetChild(2).gameObject.SetActive(true); // hien ra bui bui
         yield return new WaitForSeconds(.1f);
-        GameObject.Find(PlayerPrefs.GetString("huycayrung")).transform.GetChild(1).GetComponent<Animator>().SetBool("chatcay", true);
+        GameObject.Find(PlayerPrefs.GetString("huycayrungcua")).transform.GetChild(1).GetComponent<Animator>().SetBool("chatcay", true);
     }
     IEnumerator hieuungriu()
     {
-        GameObject.Find(PlayerPrefs.GetString("huycayrung")).transform.GetChild(2).gameObject.SetActive(true); // hien ra bui bui
+        GameObject.Find(PlayerPrefs.GetString("huycayrungriu")).transform.GetChild(2).gameObject.SetActive(true); // hien ra bui bui
         yield return new WaitForSeconds(.1f);
-        GameObject.Find(PlayerPrefs.GetString("huycayrung")).transform.GetChild(1).GetComponent<Animator>().SetBool("chatcay", true);
+        GameObject.Find(PlayerPrefs.GetString("huycayrungriu")).transform.GetChild(1).GetComponent<Animator>().SetBool("chatcay", true);
     }
 }

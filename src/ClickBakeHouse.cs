@@ -130,7 +130,7 @@ public class ClickBakeHouse : MonoBehaviour {
 
     void OnTriggerEnter2D(Collider2D target)
     {
-        if (timenau < 1)
+        if (timenau < 1 && id == 0)
         {
             if (target.tag == "bread")
             {

@@ -69,7 +69,7 @@ public class HoneyFactory : MonoBehaviour {
     }
 
     void OnTriggerEnter2D(Collider2D target) {
-        if (time < 1)
+        if (time < 1 && !check)
         {
             if (target.tag == "honey")
             {

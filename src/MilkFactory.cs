@@ -63,7 +63,7 @@ public class MilkFactory : MonoBehaviour
         // idle with id 0 and no coroutine.
         if(PlayerPrefs.HasKey("timelivemilk" + this.gameObject.name))
         {
-            id = PlayerPrefs.GetInt("idmilk");
+            id = PlayerPrefs.GetInt("idmilk" + this.gameObject.name);
             // Elapsed time is the difference of two stamps built from day, hour, minute and
             // second. Example: 150 seconds were left at stamp 1000, and the stamp is now 1090, so
             // time becomes 150 - 90 = 60.
@@ -155,7 +155,7 @@ public class MilkFactory : MonoBehaviour
                   if (managerNhaNongSan.instance.tong < PlayerPrefs.GetInt("tongnongsan"))
                    {
                        // Clearing these keys means a restart finds no running batch.
-                       PlayerPrefs.DeleteKey("idmilk");
+                       PlayerPrefs.DeleteKey("idmilk" + this.gameObject.name);
                         PlayerPrefs.DeleteKey("timemilk" + this.gameObject.name);
                        PlayerPrefs.DeleteKey("timelivemilk" + this.gameObject.name);
                        // Hides the product icon and the child-4 finished marker before the good is
@@ -210,13 +210,14 @@ public class MilkFactory : MonoBehaviour
         }
     }
     /// <summary>
-    /// Starts a batch when a tagged recipe token enters while time is below 1. Each recipe checks
+    /// Starts a batch when a tagged recipe token enters while the building is idle and empty (time
+    /// below 1 and id 0, so a finished good that waits to be collected is kept). Each recipe checks
     /// its stock, spends it, saves id, sets the duration and starts sxsua; with too little stock it
     /// spawns kdunguyenlieu instead.
     /// </summary>
     public void OnTriggerEnter2D(Collider2D target)
     {
-        if (this.time < 1)
+        if (this.time < 1 && this.id == 0)
         {
             if (target.tag == "cheese")
             {
@@ -225,8 +226,8 @@ public class MilkFactory : MonoBehaviour
                 {
                     this.transform.GetChild(3).gameObject.SetActive(true);
                     this.id = 1;
-                    // Saved under the plain key idmilk, which Start reads back for this building.
-                    PlayerPrefs.SetInt("idmilk",id);
+                    // Saved under idmilk and this building's name, which Start reads back.
+                    PlayerPrefs.SetInt("idmilk" + this.gameObject.name, id);
                     managerNhaNongSan.instance.giamthungsua();
                     managerNhaNongSan.instance.giamthungsua();
                     this.time = 100;
@@ -247,7 +248,7 @@ public class MilkFactory : MonoBehaviour
                 {
                     this.transform.GetChild(3).gameObject.SetActive(true);
                     this.id = 2;
-                    PlayerPrefs.SetInt("idmilk",id);
+                    PlayerPrefs.SetInt("idmilk" + this.gameObject.name, id);
                     managerNhaNongSan.instance.giamthungsua();
                     managerNhaNongSan.instance.giamthungsua();
                     managerNhaNongSan.instance.giamthungsua();
@@ -269,7 +270,7 @@ public class MilkFactory : MonoBehaviour
                 {
                     this.transform.GetChild(3).gameObject.SetActive(true);
                     this.id = 3;
-                    PlayerPrefs.SetInt("idmilk",id);
+                    PlayerPrefs.SetInt("idmilk" + this.gameObject.name, id);
                     managerNhaNongSan.instance.giamthungsua();
                     managerNhaNongSan.instance.giamtao();
                     managerNhaNongSan.instance.giamtao();
@@ -291,7 +292,7 @@ public class MilkFactory : MonoBehaviour
                 {
                     this.transform.GetChild(3).gameObject.SetActive(true);
                     this.id = 4;
-                    PlayerPrefs.SetInt("idmilk",id);
+                    PlayerPrefs.SetInt("idmilk" + this.gameObject.name, id);
                     managerNhaNongSan.instance.giamthungsua();
                     managerNhaNongSan.instance.giamdao();
                     managerNhaNongSan.instance.giamdao();

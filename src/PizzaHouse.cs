@@ -200,8 +200,9 @@ public class PizzaHouse : MonoBehaviour
     }
     private void OnTriggerEnter2D(Collider2D target)
     {
-        // Drops are ignored while time is 1 or more, so a bake in progress can't be replaced.
-        if (time < 1)
+        // Drops are taken only by an empty oven: while time is 1 or more a bake is in progress,
+        // and with id set a finished pizza waits to be collected; neither can be replaced.
+        if (time < 1 && id == 0)
         {
             if (target.tag == "pizza1")
             {

@@ -13,7 +13,15 @@ public class chuyenHang : MonoBehaviour
     // Use this for initialization
     void Start()
     {
-        PlayerPrefs.SetInt("xechay", 2);
+        // A trip that was under way when the game closed goes on, so its goods are still paid.
+        if (PlayerPrefs.GetInt("xechay") == 1)
+        {
+            StartCoroutine(xechay());
+        }
+        else
+        {
+            PlayerPrefs.SetInt("xechay", 2);
+        }
     }
 
     public void btntang()

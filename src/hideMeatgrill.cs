@@ -12,7 +12,7 @@ public class hideMeatgrill : MonoBehaviour
     {
         if (Input.GetMouseButtonDown(0))
         {
-            if (Physics2D.Raycast(Camera.main.ScreenToWorldPoint(Input.mousePosition), Vector2.zero).collider != gameObject)
+            if (Physics2D.Raycast(Camera.main.ScreenToWorldPoint(Input.mousePosition), Vector2.zero).transform != transform)
             {
                 GameObject.Find("dialogmeatgrill").transform.localScale = Vector3.zero;
             }

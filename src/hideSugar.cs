@@ -11,7 +11,7 @@ public class hideSugar : MonoBehaviour
   {
     if (Input.GetMouseButtonDown(0))
     {
-      if (Physics2D.Raycast(Camera.main.ScreenToWorldPoint(Input.mousePosition), Vector2.zero).collider != gameObject)
+      if (Physics2D.Raycast(Camera.main.ScreenToWorldPoint(Input.mousePosition), Vector2.zero).transform != transform)
       {
         GameObject.Find("dialogSugarFactory").transform.localScale = Vector3.zero;
       }

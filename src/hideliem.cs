@@ -11,7 +11,7 @@ public class hideliem : MonoBehaviour
   {
     if (Input.GetMouseButtonDown(0))
     {
-      if (Physics2D.Raycast(Camera.main.ScreenToWorldPoint(Input.mousePosition), Vector2.zero).collider != gameObject)
+      if (Physics2D.Raycast(Camera.main.ScreenToWorldPoint(Input.mousePosition), Vector2.zero).transform != transform)
       {
         GameObject.Find("Liem").transform.localScale = Vector3.zero;
       }

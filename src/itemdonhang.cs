@@ -4,10 +4,10 @@
  * or hide the slot's fifth child by setting its scale to one or zero, depending on whether that
  * counter is above zero, so the marker is refreshed each time the slot becomes active. A press on
  * the slot is accepted only when its counter is positive and the PlayerPrefs key "xechay" holds 2,
- * the value every Awake writes. An accepted press fills the detail panel's texts and image, shows
- * the panel, hides the dialog, and saves the id, a quantity of one and the stock ceiling under the
- * keys "dh", "soluong" and "soluongmax". Other game code can read state from here only through the
- * static instance field and those PlayerPrefs keys.
+ * the value every Awake writes while no truck is under way. An accepted press fills the detail
+ * panel's texts and image, shows the panel, hides the dialog, and saves the id, a quantity of one
+ * and the stock ceiling under the keys "dh", "soluong" and "soluongmax". Other game code can read
+ * state from here only through the static instance field and those PlayerPrefs keys.
  */
 using UnityEngine;
 using UnityEngine.EventSystems;
@@ -82,9 +82,13 @@ public class itemdonhang : MonoBehaviour, IPointerDownHandler
         // cached in this field here.
         chamthan = GameObject.Find("Broad");
         // Every slot writes 2 as it wakes, so loading the board puts the gate back at the value
-        // OnPointerDown requires, whatever was saved before. If other code later stores a
-        // different value, presses on all slots are refused until 2 is written again.
-        PlayerPrefs.SetInt("xechay", 2);
+        // OnPointerDown requires, unless a truck is under way (1): the order it carries must not
+        // change before it is paid. If other code later stores a different value, presses on all
+        // slots are refused until 2 is written again.
+        if (PlayerPrefs.GetInt("xechay") != 1)
+        {
+            PlayerPrefs.SetInt("xechay", 2);
+        }
         // Assigned last, so the field is set only after the Find and the PlayerPrefs write above
         // have run.
         instance = this;

@@ -63,7 +63,7 @@ public class mayxay : MonoBehaviour {
 	}
 
 	void OnTriggerEnter2D (Collider2D target) {
-		if (time < 1) {
+		if (time < 1 && bienvatpham == 0) {
 			if (target.tag == "botmy") {
 				if (managerNhaNongSan.instance.lua >= 3) {
 					managerNhaNongSan.instance.lua--;

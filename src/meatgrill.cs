@@ -92,7 +92,7 @@ public class meatgrill : MonoBehaviour {
 	}
 
 	void OnTriggerEnter2D (Collider2D target) {
-		if (time < 1) {
+		if (time < 1 && id == 0) {
 			if (target.tag == "grillcow") {
 				if (managerNhaNongSan.instance.meatsheep > 0) {
 					transform.GetChild (3).gameObject.SetActive (true);

@@ -119,7 +119,7 @@ public class muaNha : MonoBehaviour,IPointerDownHandler,IPointerUpHandler,IBegin
 	public void OnDrag (PointerEventData eventData)
 	{	
 		
-		if(check == false){
+		if(check == false && obj != null){
 			Vector3 wolrd = Camera.main.ScreenToWorldPoint(Input.mousePosition);
                 wolrd.z = 0;
                 obj.transform.position = wolrd;
@@ -201,6 +201,7 @@ public class muaNha : MonoBehaviour,IPointerDownHandler,IPointerUpHandler,IBegin
 	{
 		TouchCamera.instance.cam = false;
 		check= false;
+		if(obj == null) return;
 		if(	eventData.pointerEnter != null){
 			Destroy(obj);
 		}else

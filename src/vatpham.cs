@@ -1,6 +1,6 @@
 /*
  * On every left-button press, casts a zero-length 2D ray at the pointer's world position and
- * shrinks this object to zero scale when the hit result compares unequal to this GameObject.
+ * shrinks this object to zero scale when the object hit is not this GameObject.
  */
 using UnityEngine;
 using UnityEngine.UI;
@@ -13,7 +13,7 @@ public class vatpham : MonoBehaviour {
 
         if (Input.GetMouseButtonDown(0)) {
 
-            if (Physics2D.Raycast(Camera.main.ScreenToWorldPoint(Input.mousePosition), Vector2.zero).collider != gameObject) {
+            if (Physics2D.Raycast(Camera.main.ScreenToWorldPoint(Input.mousePosition), Vector2.zero).transform != transform) {
                 transform.gameObject.transform.localScale = new Vector3(0 , 0, 0 );
             }
 

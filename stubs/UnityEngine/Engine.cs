@@ -108,6 +108,12 @@ namespace UnityEngine
     public struct RaycastHit2D
     {
         public Collider2D collider;
+
+        /// <summary>The object hit: its rigidbody's transform, else its collider's; null on a miss.</summary>
+        public Transform transform
+        {
+            get { return collider == null ? null : collider.Body() != null ? collider.Body().transform : collider.transform; }
+        }
     }
 
     public static class Physics2D

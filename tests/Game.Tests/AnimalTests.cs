@@ -129,6 +129,8 @@ public class AnimalTests
         Farm.Restart();
         Assert.Null(GameObject.Find("duck coop(Clone)"));
         Assert.NotNull(GameObject.Find("cow coop(Clone)"));
+        Farm.Press(ShopRow(7).gameObject);
+        Farm.Drag(ShopRow(5).gameObject, Ground);
         Farm.NoErrors();
     }
 

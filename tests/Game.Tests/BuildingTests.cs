@@ -104,6 +104,7 @@ public class BuildingTests
         Farm.Drag(ShopRow(3).gameObject, new Vector3(2, -5, 0));
         Assert.NotNull(GameObject.Find("kdutien(Clone)"));
         Assert.Equal(100, Gold.instance.tongvang);
+        Farm.NoErrors();
     }
 
     [Fact]
@@ -168,6 +169,14 @@ public class BuildingTests
         Farm.Vietnamese();
         Make(mill, Scene.dialogmayXay, "foodchicken");
         Farm.Notice("kdunguyenlieu", "Không đủ nguyên liệu!");
+
+        PlayerPrefs.SetInt("tongmayxaymax", 2);
+        Place(1, 6);
+        var other = Physics2D.Raycast(new Vector2(6, -5), Vector2.zero).collider.gameObject;
+        for (int k = 0; k < 3; k++) managerNhaNongSan.instance.tanglua();
+        Make(mill, Scene.dialogmayXay, "botmy");
+        KeepsAFinishedBatch(mill, other, Scene.dialogmayXay, "botmy", () => mill.GetComponent<mayxay>().clickdiamond(), () => managerWareHouse.instance.botmy);
+        Assert.Equal(3, managerNhaNongSan.instance.lua);
     }
 
     /// <summary>A batch from its recipe to its collection: busy time dialog, diamond, collect.</summary>
@@ -187,6 +196,20 @@ public class BuildingTests
         Assert.Equal(before + 1, product());
         Assert.False(house.transform.GetChild(4).gameObject.activeSelf);
         Assert.False(house.transform.GetChild(3).gameObject.activeSelf);
+    }
+
+    /// <summary>Finishes the batch in house, opens the recipes on the idle other and lets one go
+    /// over house: the batch waiting there is kept, and a tap collects it.</summary>
+    static void KeepsAFinishedBatch(GameObject house, GameObject other, GameObject dialog, string recipe, System.Action diamond, System.Func<int> product)
+    {
+        Gold.instance.tangkimcuong(1);
+        diamond();
+        Host.Run(2);
+        int before = product();
+        Farm.Tap(other);
+        Farm.Drag(Farm.Child(dialog.transform, recipe).gameObject, Farm.At(house));
+        Farm.Tap(house);
+        Assert.True(product() > before);
     }
 
     [Fact]
@@ -219,6 +242,12 @@ public class BuildingTests
         Assert.Equal(2, bakery.GetComponent<ClickBakeHouse>().id);
         Assert.True(bakery.GetComponent<ClickBakeHouse>().timenau > 100);
         Assert.True(bakery.transform.GetChild(3).gameObject.activeSelf);
+
+        PlayerPrefs.SetInt("tongbakemax", 2);
+        var other = Place(2, 6);
+        managerWareHouse.instance.countbotmy();
+        KeepsAFinishedBatch(bakery, other, Scene.dialogBake.transform.GetChild(0).gameObject, "bread", () => bakery.GetComponent<ClickBakeHouse>().clickdiamon(), () => managerNhaNongSan.instance.banhmi2);
+        Assert.Equal(3, managerWareHouse.instance.botmy);
     }
 
     [Fact]
@@ -242,6 +271,24 @@ public class BuildingTests
         dairy = GameObject.Find(dairy.name);
         Assert.Equal(2, dairy.GetComponent<MilkFactory>().id);
         Assert.InRange(dairy.GetComponent<MilkFactory>().time, 190, 198);
+
+        // A second dairy keeps its own product across a restart.
+        PlayerPrefs.SetInt("nhamaysuamax", 2);
+        var other = Place(3, 6);
+        for (int k = 0; k < 4; k++) managerNhaNongSan.instance.tangthungsua();
+        Make(other, Scene.dialogMilk, "cheese");
+        Host.Run(2);
+        Farm.Restart();
+        dairy = GameObject.Find(dairy.name);
+        other = GameObject.Find(other.name);
+        Assert.Equal(2, dairy.GetComponent<MilkFactory>().id);
+        Assert.Equal(1, other.GetComponent<MilkFactory>().id);
+        Gold.instance.tangkimcuong(1);
+        other.GetComponent<MilkFactory>().clickdiamond();
+        Host.Run(2);
+        Farm.Tap(other);
+        KeepsAFinishedBatch(dairy, other, Scene.dialogMilk, "cheese", () => dairy.GetComponent<MilkFactory>().clickdiamond(), () => managerNhaNongSan.instance.milk);
+        Assert.Equal(2, managerNhaNongSan.instance.thungsua);
     }
 
     [Fact]
@@ -298,6 +345,19 @@ public class BuildingTests
         Assert.Equal(1, managerNhaNongSan.instance.matong2);
         Assert.False(shop.transform.GetChild(2).gameObject.activeSelf);
         Assert.False(PlayerPrefs.HasKey("timehoney"));
+
+        // Honey that waits because the storehouse is full is kept when more honeycombs come.
+        for (int k = 0; k < 4; k++) managerNhaNongSan.instance.tangmatong1();
+        Make(shop, Scene.dialogHoney, "honey");
+        Gold.instance.tangkimcuong(1);
+        shop.GetComponent<HoneyFactory>().clickdiamond();
+        Host.Run(2);
+        PlayerPrefs.SetInt("tongnongsan", 0);
+        Make(shop, Scene.dialogHoney, "honey");
+        Assert.Equal(2, managerNhaNongSan.instance.matong1);
+        PlayerPrefs.SetInt("tongnongsan", 500);
+        Farm.Tap(shop);
+        Assert.Equal(2, managerNhaNongSan.instance.matong2);
     }
 
     [Fact]
@@ -352,6 +412,13 @@ public class BuildingTests
         grill = GameObject.Find(grill.name);
         Assert.Equal(2, grill.GetComponent<meatgrill>().id);
         Assert.True(grill.GetComponent<meatgrill>().time > 300);
+
+        PlayerPrefs.SetInt("tongmaynuongmax", 2);
+        var other = Place(7, 6);
+        managerNhaNongSan.instance.tangmeatpig();
+        int meat = managerNhaNongSan.instance.meatpig;
+        KeepsAFinishedBatch(grill, other, Scene.dialogmeatgrill, "grillpig", () => grill.GetComponent<meatgrill>().clickdiamond(), () => managerNhaNongSan.instance.grillpig);
+        Assert.Equal(meat, managerNhaNongSan.instance.meatpig);
     }
 
     [Fact]

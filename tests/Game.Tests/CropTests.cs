@@ -65,6 +65,8 @@ public class CropTests
         Host.Run(50);
         int played = Sound.instance.source.played;
         Farm.Tap(Scene.plots[0]);
+        Farm.Press(Scene.Liem.transform.GetChild(0).gameObject);
+        Assert.Equal(Vector3.one, Scene.Liem.transform.localScale);
         Farm.Drag(Scene.Liem.transform.GetChild(0).gameObject, Farm.At(Scene.plots[0]));
         Assert.Equal(3, managerNhaNongSan.instance.lua);
         Assert.Equal(3, PlayerPrefs.GetInt("lua"));

@@ -76,6 +76,22 @@ public class TradeTests
         Assert.Equal(5, PlayerPrefs.GetInt("kinhnghiem"));
         Farm.Press(Good(0));
         Assert.Equal(Vector3.one, Scene.chitietdonhang.transform.localScale);
+
+        // Closed while the truck is away: it goes on at the next start, and the board opened
+        // meanwhile for the first time picks nothing until the truck is back.
+        ship.btnchuyenhang();
+        managerNhaNongSan.instance.tangngo();
+        Host.Run(4);
+        Farm.Restart();
+        Assert.True(Scene.xecohang.activeSelf);
+        Farm.Tap(Scene.Broad);
+        Host.Step();
+        Farm.Press(Good(1));
+        Assert.Equal(Vector3.zero, Scene.chitietdonhang.transform.localScale);
+        Host.Run(16);
+        Assert.True(Scene.xekhong.activeSelf);
+        Assert.Equal(80, Gold.instance.tongvang);
+        Assert.Equal(10, PlayerPrefs.GetInt("kinhnghiem"));
     }
 
     [Fact]
@@ -179,6 +195,7 @@ public class TradeTests
         Assert.Equal(1, PlayerPrefs.GetInt("idcayanqua10"));
         Farm.Restart();
         Assert.NotNull(GameObject.Find("cay0"));
+        Farm.Press(Scene.shopTree.transform.GetChild(0).GetChild(1).gameObject);
         Farm.NoErrors();
     }
 
@@ -251,7 +268,16 @@ public class TradeTests
         Assert.False(missing.activeSelf);
         Assert.True(Scene.forest[2]);
 
+        // The saw's and the axe's effects on the tree that was picked for them.
+        Scene.forest[2].GetComponent<CayNho>().acua();
         Farm.Tap(Scene.forest[3]);
+        Scene.forest[3].GetComponent<CayNho>().huriu();
+        Host.Run(0.2f, 0.1f);
+        for (int i = 2; i < 4; i++)
+        {
+            Assert.True(Scene.forest[i].transform.GetChild(2).gameObject.activeSelf);
+            Assert.True(Scene.forest[i].transform.GetChild(1).GetComponent<Animator>().GetBool("chatcay"));
+        }
         TouchCamera.instance.cam = false;
         Vector3 at = Farm.At(Scene.forest[3]);
         Farm.Swipe(at, at + new Vector3(1, 0, 0));
