@@ -23,7 +23,7 @@ public class BeeFarm : MonoBehaviour
         }
         else
         {
-            time = PlayerPrefs.GetInt("timelivebee") - (System.DateTime.Now.Day * 60 * 60 * 24 + System.DateTime.Now.Hour * 60 * 60 + System.DateTime.Now.Minute * 60 + System.DateTime.Now.Second - PlayerPrefs.GetInt("timebee"));
+            time = PlayerPrefs.GetInt("timelivebee") - ((int)(System.DateTime.UtcNow - new System.DateTime(2020, 1, 1)).TotalSeconds - PlayerPrefs.GetInt("timebee"));
         }
         StartCoroutine(chaythoigian());
     }
@@ -57,7 +57,7 @@ public class BeeFarm : MonoBehaviour
     {
         yield return new WaitForSeconds(1);
         PlayerPrefs.SetInt("timelivebee", time);
-        PlayerPrefs.SetInt("timebee", System.DateTime.Now.Day * 60 * 60 * 24 + System.DateTime.Now.Hour * 60 * 60 + System.DateTime.Now.Minute * 60 + System.DateTime.Now.Second);
+        PlayerPrefs.SetInt("timebee", (int)(System.DateTime.UtcNow - new System.DateTime(2020, 1, 1)).TotalSeconds);
         min.text = Mathf.FloorToInt(time / 60).ToString();
         sec.text = Mathf.FloorToInt(time % 60).ToString();
         time--;

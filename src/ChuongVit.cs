@@ -6,6 +6,7 @@ public class ChuongVit : MonoBehaviour
     public GameObject dialog;
     public Text text;
     public int tang;
+    public bool check;
     void Start()
     {
         dialog = GameObject.Find("dialogvitan");
@@ -42,12 +43,15 @@ public class ChuongVit : MonoBehaviour
     }
 
 
-    void OnTriggerStay2D(Collider2D target)
+    // The release is read once a frame, over the pen, while a duck lies on it (check); physics
+    // only tells whether one does.
+    void OnMouseOver()
     {
-        if (target.tag == "convit")
+        if (check)
         {
             if (Input.GetMouseButtonUp(0))
             {
+                check = false;
                 if (tang < 4)
                 {
                     if (Gold.instance.tongvang >= 40)
@@ -59,6 +63,22 @@ public class ChuongVit : MonoBehaviour
                     }
                 }
             }
+        }
+    }
+
+    void OnTriggerStay2D(Collider2D target)
+    {
+        if (target.tag == "convit")
+        {
+            check = true;
+        }
+    }
+
+    void OnTriggerExit2D(Collider2D target)
+    {
+        if (target.tag == "convit")
+        {
+            check = false;
         }
     }
 }

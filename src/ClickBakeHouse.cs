@@ -25,7 +25,7 @@ public class ClickBakeHouse : MonoBehaviour {
         timenau = 0;
         if (PlayerPrefs.HasKey("timebake" + gameObject.name)) {
             id = PlayerPrefs.GetInt("idbake"+gameObject.name);
-            timenau = PlayerPrefs.GetInt("timelivebake" + gameObject.name) - (System.DateTime.Now.Day * 60 * 60 * 24 + System.DateTime.Now.Hour * 60 * 60 + System.DateTime.Now.Minute * 60 + System.DateTime.Now.Second - PlayerPrefs.GetInt("timebake" + gameObject.name));
+            timenau = PlayerPrefs.GetInt("timelivebake" + gameObject.name) - ((int)(System.DateTime.UtcNow - new System.DateTime(2020, 1, 1)).TotalSeconds - PlayerPrefs.GetInt("timebake" + gameObject.name));
             if (timenau > 0) {
                 transform.GetChild(3).gameObject.SetActive(true);
             }
@@ -303,7 +303,7 @@ public class ClickBakeHouse : MonoBehaviour {
     IEnumerator thoigiannau() {
         yield return new WaitForSeconds(1f);
         PlayerPrefs.SetInt("timelivebake" + gameObject.name, timenau);
-        PlayerPrefs.SetInt("timebake" + gameObject.name, System.DateTime.Now.Day * 60 * 60 * 24 + System.DateTime.Now.Hour * 60 * 60 + System.DateTime.Now.Minute * 60 + System.DateTime.Now.Second); 
+        PlayerPrefs.SetInt("timebake" + gameObject.name, (int)(System.DateTime.UtcNow - new System.DateTime(2020, 1, 1)).TotalSeconds); 
         min.text = Mathf.FloorToInt(timenau / 60).ToString();
         sec.text = Mathf.FloorToInt(timenau % 60).ToString();
         timenau--;

@@ -35,7 +35,7 @@ public class ConBo : MonoBehaviour
         }
         else
         {
-            time = PlayerPrefs.GetInt("timelivebo" + gameObject.name) - (DateTime.Now.Day * 60 * 60 * 24 + DateTime.Now.Hour * 60 * 60 + DateTime.Now.Minute * 60 + DateTime.Now.Second - PlayerPrefs.GetInt("timebo" + gameObject.name));
+            time = PlayerPrefs.GetInt("timelivebo" + gameObject.name) - ((int)(DateTime.UtcNow - new DateTime(2020, 1, 1)).TotalSeconds - PlayerPrefs.GetInt("timebo" + gameObject.name));
             anim.AnimationName = "eating";
             check = true;
             StartCoroutine(choan());
@@ -57,7 +57,7 @@ public class ConBo : MonoBehaviour
     {
         yield return new WaitForSeconds(1f);
         PlayerPrefs.SetInt("timelivebo" + gameObject.name, time);
-        PlayerPrefs.SetInt("timebo" + gameObject.name, DateTime.Now.Day * 60 * 60 * 24 + DateTime.Now.Hour * 60 * 60 + DateTime.Now.Minute * 60 + DateTime.Now.Second);
+        PlayerPrefs.SetInt("timebo" + gameObject.name, (int)(DateTime.UtcNow - new DateTime(2020, 1, 1)).TotalSeconds);
         time--;
         min.text = (Mathf.FloorToInt(time / 60)).ToString();
         sec.text = (Mathf.FloorToInt(time % 60)).ToString();

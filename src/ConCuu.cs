@@ -34,7 +34,7 @@ public class ConCuu : MonoBehaviour
         }
         else
         {
-            time = PlayerPrefs.GetInt("timelivecuu" + gameObject.name) - (DateTime.Now.Day * 60 * 60 * 24 + DateTime.Now.Hour * 60 * 60 + DateTime.Now.Minute * 60 + DateTime.Now.Second - PlayerPrefs.GetInt("timecuu" + gameObject.name));
+            time = PlayerPrefs.GetInt("timelivecuu" + gameObject.name) - ((int)(DateTime.UtcNow - new DateTime(2020, 1, 1)).TotalSeconds - PlayerPrefs.GetInt("timecuu" + gameObject.name));
             anim.AnimationName = "eating";
             check = true;
             StartCoroutine(choan());
@@ -56,7 +56,7 @@ public class ConCuu : MonoBehaviour
     {
         yield return new WaitForSeconds(1f);
         PlayerPrefs.SetInt("timelivecuu" + gameObject.name, time);
-        PlayerPrefs.SetInt("timecuu" + gameObject.name, DateTime.Now.Day * 60 * 60 * 24 + DateTime.Now.Hour * 60 * 60 + DateTime.Now.Minute * 60 + DateTime.Now.Second);
+        PlayerPrefs.SetInt("timecuu" + gameObject.name, (int)(DateTime.UtcNow - new DateTime(2020, 1, 1)).TotalSeconds);
         time--;
         min.text = (Mathf.FloorToInt(time / 60)).ToString();
         sec.text = (Mathf.FloorToInt(time % 60)).ToString();

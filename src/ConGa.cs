@@ -37,7 +37,7 @@ public class ConGa : MonoBehaviour
         }
         else
         {
-            time = PlayerPrefs.GetInt("timelivega" + gameObject.name) - (DateTime.Now.Day * 60 * 60 * 24 + DateTime.Now.Hour * 60 * 60 + DateTime.Now.Minute * 60 + DateTime.Now.Second - PlayerPrefs.GetInt("timega" + gameObject.name));
+            time = PlayerPrefs.GetInt("timelivega" + gameObject.name) - ((int)(DateTime.UtcNow - new DateTime(2020, 1, 1)).TotalSeconds - PlayerPrefs.GetInt("timega" + gameObject.name));
             anim.AnimationName = "eating";
             check = true;
             StartCoroutine(choan());
@@ -59,7 +59,7 @@ public class ConGa : MonoBehaviour
     {
         yield return new WaitForSeconds(1f);
         PlayerPrefs.SetInt("timelivega" + gameObject.name, time);
-        PlayerPrefs.SetInt("timega" + gameObject.name, DateTime.Now.Day * 60 * 60 * 24 + DateTime.Now.Hour * 60 * 60 + DateTime.Now.Minute * 60 + DateTime.Now.Second);
+        PlayerPrefs.SetInt("timega" + gameObject.name, (int)(DateTime.UtcNow - new DateTime(2020, 1, 1)).TotalSeconds);
         time--;
         min.text = (Mathf.FloorToInt(time / 60)).ToString();
         sec.text = (Mathf.FloorToInt(time % 60)).ToString();

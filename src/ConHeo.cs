@@ -36,7 +36,7 @@ public class ConHeo : MonoBehaviour
         }
         else
         {
-            time = PlayerPrefs.GetInt("timeliveheo" + gameObject.name) - (DateTime.Now.Day * 60 * 60 * 24 + DateTime.Now.Hour * 60 * 60 + DateTime.Now.Minute * 60 + DateTime.Now.Second - PlayerPrefs.GetInt("timeheo" + gameObject.name));
+            time = PlayerPrefs.GetInt("timeliveheo" + gameObject.name) - ((int)(DateTime.UtcNow - new DateTime(2020, 1, 1)).TotalSeconds - PlayerPrefs.GetInt("timeheo" + gameObject.name));
             anim.AnimationName = "eating";
             check = true;
             StartCoroutine(choan());
@@ -58,7 +58,7 @@ public class ConHeo : MonoBehaviour
     {
         yield return new WaitForSeconds(1f);
         PlayerPrefs.SetInt("timeliveheo" + gameObject.name, time);
-        PlayerPrefs.SetInt("timeheo" + gameObject.name, DateTime.Now.Day * 60 * 60 * 24 + DateTime.Now.Hour * 60 * 60 + DateTime.Now.Minute * 60 + DateTime.Now.Second);
+        PlayerPrefs.SetInt("timeheo" + gameObject.name, (int)(DateTime.UtcNow - new DateTime(2020, 1, 1)).TotalSeconds);
         time--;
         min.text = (Mathf.FloorToInt(time / 60)).ToString();
         sec.text = (Mathf.FloorToInt(time % 60)).ToString();

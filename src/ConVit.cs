@@ -40,7 +40,7 @@ public class ConVit : MonoBehaviour
         }
         else
         {
-            time = PlayerPrefs.GetInt("timelivevit" + gameObject.name) - (DateTime.Now.Day * 60 * 60 * 24 + DateTime.Now.Hour * 60 * 60 + DateTime.Now.Minute * 60 + DateTime.Now.Second - PlayerPrefs.GetInt("timevit" + gameObject.name));
+            time = PlayerPrefs.GetInt("timelivevit" + gameObject.name) - ((int)(DateTime.UtcNow - new DateTime(2020, 1, 1)).TotalSeconds - PlayerPrefs.GetInt("timevit" + gameObject.name));
             anim.AnimationName = "eating";
             check = true;
             StartCoroutine(choan());
@@ -62,7 +62,7 @@ public class ConVit : MonoBehaviour
     {
         yield return new WaitForSeconds(1f);
         PlayerPrefs.SetInt("timelivevit" + gameObject.name, time);
-        PlayerPrefs.SetInt("timevit" + gameObject.name, DateTime.Now.Day * 60 * 60 * 24 + DateTime.Now.Hour * 60 * 60 + DateTime.Now.Minute * 60 + DateTime.Now.Second);
+        PlayerPrefs.SetInt("timevit" + gameObject.name, (int)(DateTime.UtcNow - new DateTime(2020, 1, 1)).TotalSeconds);
         time--;
         min.text = (Mathf.FloorToInt(time / 60)).ToString();
         sec.text = (Mathf.FloorToInt(time % 60)).ToString();

@@ -18,7 +18,7 @@ public class HoneyFactory : MonoBehaviour {
         instance = this;
         dialoghoney = GameObject.Find("dialogHoney");
         if (PlayerPrefs.HasKey("timehoney")) {
-            time = PlayerPrefs.GetInt("timelivehoney") - (System.DateTime.Now.Day * 60 * 60 * 24 + System.DateTime.Now.Hour * 60 * 60 + System.DateTime.Now.Minute * 60 + System.DateTime.Now.Second - PlayerPrefs.GetInt("timehoney"));
+            time = PlayerPrefs.GetInt("timelivehoney") - ((int)(System.DateTime.UtcNow - new System.DateTime(2020, 1, 1)).TotalSeconds - PlayerPrefs.GetInt("timehoney"));
             check = true;
             StartCoroutine(sxhoney());
         }
@@ -91,7 +91,7 @@ public class HoneyFactory : MonoBehaviour {
     IEnumerator sxhoney() {
         yield return new WaitForSeconds(1f);
         PlayerPrefs.SetInt("timelivehoney", time);
-        PlayerPrefs.SetInt("timehoney", System.DateTime.Now.Day * 60 * 60 * 24 + System.DateTime.Now.Hour * 60 * 60 + System.DateTime.Now.Minute * 60 + System.DateTime.Now.Second);
+        PlayerPrefs.SetInt("timehoney", (int)(System.DateTime.UtcNow - new System.DateTime(2020, 1, 1)).TotalSeconds);
         min.text = Mathf.FloorToInt(time / 60).ToString();
         sec.text = Mathf.FloorToInt(time % 60).ToString();
         time--;

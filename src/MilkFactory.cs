@@ -64,11 +64,11 @@ public class MilkFactory : MonoBehaviour
         if(PlayerPrefs.HasKey("timelivemilk" + this.gameObject.name))
         {
             id = PlayerPrefs.GetInt("idmilk" + this.gameObject.name);
-            // Elapsed time is the difference of two stamps built from day, hour, minute and
-            // second. Example: 150 seconds were left at stamp 1000, and the stamp is now 1090, so
+            // Elapsed time is the difference of two stamps, each the seconds since 1 January 2020
+            // (UTC), so a change of month does not wrap them. Example: 150 seconds were left at stamp 1000, and the stamp is now 1090, so
             // time becomes 150 - 90 = 60.
             time =   PlayerPrefs.GetInt("timelivemilk" + this.gameObject.name) 
-                   - (DateTime.Now.Day*60*60*24+DateTime.Now.Hour*60*60+DateTime.Now.Minute*60+DateTime.Now.Second-PlayerPrefs.GetInt("timemilk" + this.gameObject.name));
+                   - ((int)(DateTime.UtcNow - new DateTime(2020, 1, 1)).TotalSeconds-PlayerPrefs.GetInt("timemilk" + this.gameObject.name));
             // Restores the icon of the saved product on both child 0 and spr.
             if (id == 1)
             {
@@ -328,7 +328,7 @@ public class MilkFactory : MonoBehaviour
     {
         yield return new WaitForSeconds(1);
          PlayerPrefs.SetInt("timelivemilk"+this.gameObject.name, time);
-        PlayerPrefs.SetInt("timemilk" + this.gameObject.name, DateTime.Now.Day*60*60*24+DateTime.Now.Hour*60*60+DateTime.Now.Minute*60+DateTime.Now.Second);
+        PlayerPrefs.SetInt("timemilk" + this.gameObject.name, (int)(DateTime.UtcNow - new DateTime(2020, 1, 1)).TotalSeconds);
         this.time--;
         // Example: 125 seconds shows min 2 and sec 5; the integer division already floors the
         // minutes.

@@ -72,11 +72,11 @@ public class PizzaHouse : MonoBehaviour
         // means a bake was started and not yet collected.
         if (PlayerPrefs.HasKey("timepizza"))
         {
-            // Each moment is folded into one count of seconds from the day of the month, hour,
-            // minute and second. The time left is the saved value minus the count elapsed since
+            // Each moment is one count of seconds since 1 January 2020 (UTC), so a change of month
+            // does not wrap it. The time left is the saved value minus the count elapsed since
             // the saved count. Example: saved timelivepizza 150 at count 1000, reloaded at count
             // 1090, gives time 60.
-            time = PlayerPrefs.GetInt("timelivepizza") - ((System.DateTime.Now.Day * 24 * 60 * 60) + System.DateTime.Now.Hour * 60 * 60 + System.DateTime.Now.Minute * 60 + System.DateTime.Now.Second
+            time = PlayerPrefs.GetInt("timelivepizza") - ((int)(System.DateTime.UtcNow - new System.DateTime(2020, 1, 1)).TotalSeconds
                        - PlayerPrefs.GetInt("timepizza"));
             id = PlayerPrefs.GetInt("idpizza");
             if (time > 0)
@@ -313,7 +313,7 @@ public class PizzaHouse : MonoBehaviour
         // saved value.
         yield return new WaitForSeconds(1);
         PlayerPrefs.SetInt("timelivepizza", time);
-        PlayerPrefs.SetInt("timepizza", System.DateTime.Now.Day * 24 * 60 * 60 + System.DateTime.Now.Hour * 60 * 60 + System.DateTime.Now.Minute * 60 + System.DateTime.Now.Second);
+        PlayerPrefs.SetInt("timepizza", (int)(System.DateTime.UtcNow - new System.DateTime(2020, 1, 1)).TotalSeconds);
         time--;
         // Example: a saved 125 becomes 124, shown as 2 minutes and 4 seconds.
         min.text = (Mathf.FloorToInt(time / 60) + "");

@@ -29,6 +29,7 @@ public class keohatgiong : MonoBehaviour,IBeginDragHandler,IPointerDownHandler, 
         if (!this.check)
         {
              Vector3 lt = Camera.main.ScreenToWorldPoint(Input.mousePosition);
+            lt.z = 0;
             this.obj.transform.position = lt;
             if (eventData.pointerEnter == null)
             {

@@ -24,7 +24,7 @@ public class meatgrill : MonoBehaviour {
 		id = 0;
 		dialogmeat = GameObject.Find ("dialogmeatgrill");
 		if (PlayerPrefs.HasKey ("timemeat" + gameObject.name)) {
-			time = PlayerPrefs.GetInt ("timelivemeat" + gameObject.name) - (DateTime.Now.Day * 60 * 60 * 24 + DateTime.Now.Hour * 60 * 60 + DateTime.Now.Minute * 60 + DateTime.Now.Second - PlayerPrefs.GetInt ("timemeat" + gameObject.name));
+			time = PlayerPrefs.GetInt ("timelivemeat" + gameObject.name) - ((int)(DateTime.UtcNow - new DateTime(2020, 1, 1)).TotalSeconds - PlayerPrefs.GetInt ("timemeat" + gameObject.name));
 			id = PlayerPrefs.GetInt ("idmeat" + gameObject.name);
 			transform.GetChild (3).gameObject.SetActive (true);
             if (id == 1) { spr.sprite = icongrillcow;transform.GetChild(0).GetComponent<SpriteRenderer>().sprite = icongrillcow;}
@@ -144,7 +144,7 @@ public class meatgrill : MonoBehaviour {
 	IEnumerator sxgrill () {
 		yield return new WaitForSeconds (1);
 		PlayerPrefs.SetInt ("timelivemeat"+ gameObject.name, time);
-		PlayerPrefs.SetInt ("timemeat"+gameObject.name, DateTime.Now.Day * 60 * 60 * 24 + DateTime.Now.Hour * 60 * 60 + DateTime.Now.Minute * 60 + DateTime.Now.Second);
+		PlayerPrefs.SetInt ("timemeat"+gameObject.name, (int)(DateTime.UtcNow - new DateTime(2020, 1, 1)).TotalSeconds);
 			time--; min.text = Mathf.FloorToInt(time/60).ToString();
 			sec.text = Mathf.FloorToInt(time%60).ToString();
 		if (time > 0) {

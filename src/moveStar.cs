@@ -11,6 +11,7 @@ public class moveStar : MonoBehaviour {
 		posStar = star.transform.position;
 	}
 	public void Update () {
+		transform.position = Vector3.MoveTowards (transform.position, posStar, speed * Time.deltaTime);
 		StartCoroutine (move ());
 	}
 	IEnumerator move () {

@@ -24,7 +24,7 @@ public class sugar : MonoBehaviour {
 		check = false;
 		dialogsugar = GameObject.Find("dialogSugarFactory");
 		if(PlayerPrefs.HasKey("timesugar")){
-			time = PlayerPrefs.GetInt("timelivesugar") - (DateTime.Now.Day*60*60*24 + DateTime.Now.Hour*60*60 + DateTime.Now.Minute*60 + DateTime.Now.Second - PlayerPrefs.GetInt("timesugar"));
+			time = PlayerPrefs.GetInt("timelivesugar") - ((int)(DateTime.UtcNow - new DateTime(2020, 1, 1)).TotalSeconds - PlayerPrefs.GetInt("timesugar"));
 			transform.GetChild(1).GetComponent<Animator>().enabled = true;
 			check = true;
 			StartCoroutine(sxsugar());	
@@ -98,7 +98,7 @@ public class sugar : MonoBehaviour {
 	{
 		yield return new WaitForSeconds(1);
 		PlayerPrefs.SetInt("timelivesugar",time);
-		PlayerPrefs.SetInt("timesugar",System.DateTime.Now.Day*60*60*24 + System.DateTime.Now.Hour*60*60 + System.DateTime.Now.Minute*60 + System.DateTime.Now.Second);
+		PlayerPrefs.SetInt("timesugar",(int)(System.DateTime.UtcNow - new System.DateTime(2020, 1, 1)).TotalSeconds);
 		time--;
 		min.text = Mathf.FloorToInt((int)(time/60)).ToString();
 		sec.text = Mathf.FloorToInt((int)(time%60)).ToString();

@@ -47,7 +47,7 @@ public class trongNongSan : MonoBehaviour
         {
             id = PlayerPrefs.GetInt("idnongsan" + gameObject.name);
             trongcay(id);
-            timeLive = PlayerPrefs.GetInt("timelivenongsan" + gameObject.name) - ((DateTime.Now.Day * 24 * 60 * 60) + (DateTime.Now.Hour * 60 * 60) + (DateTime.Now.Minute * 60) + DateTime.Now.Second - PlayerPrefs.GetInt("timenongsan" + gameObject.name));
+            timeLive = PlayerPrefs.GetInt("timelivenongsan" + gameObject.name) - ((int)(DateTime.UtcNow - new DateTime(2020, 1, 1)).TotalSeconds - PlayerPrefs.GetInt("timenongsan" + gameObject.name));
         }
 
     }
@@ -312,7 +312,7 @@ public class trongNongSan : MonoBehaviour
     {
         yield return new WaitForSeconds(1f);
         PlayerPrefs.SetInt("timelivenongsan" + this.gameObject.name, timeLive);
-        PlayerPrefs.SetInt("timenongsan" + this.gameObject.name, (DateTime.Now.Day * 24 * 60 * 60) + (DateTime.Now.Hour * 60 * 60) + (DateTime.Now.Minute * 60) + DateTime.Now.Second);
+        PlayerPrefs.SetInt("timenongsan" + this.gameObject.name, (int)(DateTime.UtcNow - new DateTime(2020, 1, 1)).TotalSeconds);
         min.text = Mathf.FloorToInt(timeLive / 60).ToString();
         sec.text = Mathf.FloorToInt(timeLive % 60).ToString();
         timeLive--;
