@@ -384,6 +384,18 @@ public class BuildingTests
         Assert.False(factory.transform.GetChild(3).gameObject.activeSelf);
         Farm.Tap(factory);
         Assert.Equal(6, managerWareHouse.instance.sugar);
+
+        // A batch under way at closing is still collected after the restart.
+        managerNhaNongSan.instance.tangmia();
+        Make(factory, Scene.dialogSugarFactory, "sugar");
+        Host.Run(2);
+        Farm.Restart();
+        factory = GameObject.Find(factory.name);
+        Gold.instance.tangkimcuong(1);
+        factory.GetComponent<sugar>().clickdiamond();
+        Host.Run(2);
+        Farm.Tap(factory);
+        Assert.Equal(7, managerWareHouse.instance.sugar);
     }
 
     [Fact]
