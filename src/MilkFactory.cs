@@ -65,8 +65,8 @@ public class MilkFactory : MonoBehaviour
         {
             id = PlayerPrefs.GetInt("idmilk" + this.gameObject.name);
             // Elapsed time is the difference of two stamps, each the seconds since 1 January 2020
-            // (UTC), so a change of month does not wrap them. Example: 150 seconds were left at stamp 1000, and the stamp is now 1090, so
-            // time becomes 150 - 90 = 60.
+            // (UTC), so a change of month does not wrap them. Example: 150 seconds were left at
+            // stamp 1000, and the stamp is now 1090, so time becomes 150 - 90 = 60.
             time =   PlayerPrefs.GetInt("timelivemilk" + this.gameObject.name) 
                    - ((int)(DateTime.UtcNow - new DateTime(2020, 1, 1)).TotalSeconds-PlayerPrefs.GetInt("timemilk" + this.gameObject.name));
             // Restores the icon of the saved product on both child 0 and spr.

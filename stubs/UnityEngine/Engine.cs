@@ -112,7 +112,7 @@ namespace UnityEngine
         /// <summary>The object hit: its rigidbody's transform, else its collider's; null on a miss.</summary>
         public Transform transform
         {
-            get { return collider == null ? null : collider.Body() != null ? collider.Body().transform : collider.transform; }
+            get { return collider == null ? null : ((Component)collider.Body() ?? collider).transform; }
         }
     }
 
