@@ -16,7 +16,7 @@ public class mangdonhang : MonoBehaviour
         for (int i = 0; i < 35; i++)
         {
 
-            GameObject username = (GameObject)Instantiate(donhang) as GameObject;
+            GameObject username = Instantiate(donhang);
             username.transform.SetParent(donhang.transform.parent, false);
             username.transform.localScale = new Vector3(1, 1, 1);
             username.transform.GetChild(0).GetComponent<Image>().sprite = mangNongSan.instance.nongSan[i];

@@ -60,21 +60,21 @@ public class muaTree : MonoBehaviour, IPointerDownHandler, IPointerUpHandler, IB
 				Vector3 posMouse = Camera.main.ScreenToWorldPoint (Input.mousePosition);
 				posMouse.z = 0;
 				if (id == 0 && PlayerPrefs.GetInt ("kinhnghiem") >= 100 && Gold.instance.tongvang >= 100) {
-					obj = Instantiate (caytao, posMouse, Quaternion.identity) as GameObject;
+					obj = Instantiate (caytao, posMouse, Quaternion.identity);
 					obj.name = "cay" + PlayerPrefs.GetInt ("dem").ToString ();
 					Rigidbody2D rg = obj.AddComponent<Rigidbody2D> ();
 					rg.bodyType = RigidbodyType2D.Kinematic;
 				}
 
 				if (id == 1 && PlayerPrefs.GetInt ("kinhnghiem") >= 550 && Gold.instance.tongvang >= 200) {
-					obj = Instantiate (caydao, posMouse, Quaternion.identity) as GameObject;
+					obj = Instantiate (caydao, posMouse, Quaternion.identity);
 					obj.name = "cay" + PlayerPrefs.GetInt ("dem").ToString ();
 					Rigidbody2D rg = obj.AddComponent<Rigidbody2D> ();
 					rg.bodyType = RigidbodyType2D.Kinematic;
 				}
 
 				if (id == 2 && PlayerPrefs.GetInt ("kinhnghiem") >= 1370 && Gold.instance.tongvang >= 300) {
-					obj = Instantiate (cayle, posMouse, Quaternion.identity) as GameObject;
+					obj = Instantiate (cayle, posMouse, Quaternion.identity);
 					obj.name = "cay" + PlayerPrefs.GetInt ("dem").ToString ();
 					Rigidbody2D rg = obj.AddComponent<Rigidbody2D> ();
 					rg.bodyType = RigidbodyType2D.Kinematic;

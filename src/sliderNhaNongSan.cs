@@ -9,11 +9,11 @@ public class sliderNhaNongSan : MonoBehaviour {
     public GameObject maxcap;
     public bool check;
     private void Start() {
-        slider.maxValue = (float)PlayerPrefs.GetInt("tongnongsan");
+        slider.maxValue = PlayerPrefs.GetInt("tongnongsan");
         slider.minValue = 0;
     }
     private void Update() {
-        slider.value = (float)managerNhaNongSan.instance.tong;
+        slider.value = managerNhaNongSan.instance.tong;
     }
     public void nangcap() {
         nangcapnongsan.SetActive(true);
@@ -24,7 +24,7 @@ public class sliderNhaNongSan : MonoBehaviour {
             Gold.instance.giamvang(300);
             managerNhaNongSan.instance.tongmax = 1000;
             PlayerPrefs.SetInt("tongnongsan", 1000);
-            slider.maxValue = (float)PlayerPrefs.GetInt("tongnongsan");
+            slider.maxValue = PlayerPrefs.GetInt("tongnongsan");
             slider.minValue = 0;
             nangcapnongsan.SetActive(false);
             GameObject.Find("nenden").transform.localScale = Vector3.zero;

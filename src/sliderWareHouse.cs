@@ -10,11 +10,11 @@ public class sliderWareHouse : MonoBehaviour {
     public GameObject thieutien;
     public GameObject maxcap;
     private void Start() {
-        slider.maxValue = (float)PlayerPrefs.GetInt("tongkho");
+        slider.maxValue = PlayerPrefs.GetInt("tongkho");
         slider.minValue = 0;
     }
     private void Update() {
-        slider.value = (float)managerWareHouse.instance.tong;
+        slider.value = managerWareHouse.instance.tong;
     }
     public void btnupgrade() {
         gameObject.transform.localScale = Vector3.zero;
@@ -26,7 +26,7 @@ public class sliderWareHouse : MonoBehaviour {
             PlayerPrefs.SetInt("tongkho", 1000);
             Gold.instance.giamvang(300);
             slider.minValue = 0;
-            slider.maxValue = (float)PlayerPrefs.GetInt("tongkho");
+            slider.maxValue = PlayerPrefs.GetInt("tongkho");
             dialogupgrade.SetActive(false);
             GameObject.Find("nenden").transform.localScale = Vector3.zero;
             TouchCamera.instance.cam = true;

@@ -63,8 +63,8 @@ public class timeTrade : MonoBehaviour {
 	{
 		gameObject.GetComponent<Image>().color = new Color32(255,255,255,0);
 		yield return new WaitForSeconds(1);
-		min.text = Mathf.FloorToInt((int)(timelive/60)).ToString();
-		sec.text = Mathf.FloorToInt((int)(timelive%60)).ToString();
+		min.text = Mathf.FloorToInt(timelive/60).ToString();
+		sec.text = Mathf.FloorToInt(timelive%60).ToString();
 		timelive --;
 		if(timelive > 0){
 			StartCoroutine(demnguoc());
