@@ -44,7 +44,7 @@ public class BeeFarm : MonoBehaviour
         else if (managerNhaNongSan.instance.tong < PlayerPrefs.GetInt("tongnongsan"))
         {
             spbee.transform.GetChild(0).GetComponent<SpriteRenderer>().sprite = bee;
-            GameObject spb = Instantiate(spbee, transform.GetChild(0).position, Quaternion.identity);
+            Instantiate(spbee, transform.GetChild(0).position, Quaternion.identity);
             KinhNghiem.instance.tangexp(5);
             managerNhaNongSan.instance.tangmatong1();
             transform.GetChild(0).gameObject.SetActive(false);

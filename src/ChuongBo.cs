@@ -33,8 +33,7 @@ public class ChuongBo : MonoBehaviour {
 			}
 
 			text.text = managerWareHouse.instance.foodcow.ToString ();
-			Vector3 pos = gameObject.transform.position;
-			dialog.transform.position = pos;
+			dialog.transform.position = gameObject.transform.position;
 			dialog.transform.localScale = new Vector3 (1, 1, 1);
 			check = false;
 		}

@@ -36,8 +36,7 @@ public class ChuongCuu : MonoBehaviour
                 check = false;
             }
             text.text = managerWareHouse.instance.foodsheep.ToString();
-            Vector3 v = gameObject.transform.position;
-            dialog.transform.position = v;
+            dialog.transform.position = gameObject.transform.position;
             dialog.transform.localScale = new Vector3(1, 1, 1);
             check = false;
         }

@@ -56,8 +56,7 @@ public class ChuongGa : MonoBehaviour
             }
             check = false;
             text.text = managerWareHouse.instance.foodchicken.ToString();
-            Vector3 v = gameObject.transform.position;
-            dialog.transform.position = v;
+            dialog.transform.position = gameObject.transform.position;
             dialog.transform.localScale = new Vector3(1, 1, 1);
         }
     }

@@ -43,8 +43,7 @@ public class ChuongHeo : MonoBehaviour
                 }
             }
             text.text = managerWareHouse.instance.foodpig.ToString();
-            Vector3 v = gameObject.transform.position;
-            dialog.transform.position = v;
+            dialog.transform.position = gameObject.transform.position;
             dialog.transform.localScale = new Vector3(1, 1, 1);
             check = false;
         }

@@ -25,8 +25,7 @@ public class ChuongVit : MonoBehaviour
     void OnMouseUp()
     {
         text.text = managerWareHouse.instance.foodduck.ToString();
-        Vector3 v = gameObject.transform.position;
-        dialog.transform.position = v;
+        dialog.transform.position = gameObject.transform.position;
         dialog.transform.localScale = new Vector3(1, 1, 1);
     }
 

@@ -64,35 +64,35 @@ public class ClickBakeHouse : MonoBehaviour {
                 KinhNghiem.instance.tangexp(5);
                 managerNhaNongSan.instance.tangbanhmi1();
                 spBake.transform.GetChild(0).GetComponent<SpriteRenderer>().sprite = mangBanh.instance.banh[0];
-                GameObject bake = Instantiate(spBake, gameObject.transform.position, Quaternion.identity);
+                Instantiate(spBake, gameObject.transform.position, Quaternion.identity);
             }
             if (id == 2)
             {
                 KinhNghiem.instance.tangexp(5);
                 managerNhaNongSan.instance.tangbanhmi2();
                 spBake.transform.GetChild(0).GetComponent<SpriteRenderer>().sprite = mangBanh.instance.banh[1];
-                GameObject bake = Instantiate(spBake, gameObject.transform.position, Quaternion.identity);
+                Instantiate(spBake, gameObject.transform.position, Quaternion.identity);
             }
             if (id == 3)
             {
                 KinhNghiem.instance.tangexp(5);
                 managerNhaNongSan.instance.tangbanhmi3();
                 spBake.transform.GetChild(0).GetComponent<SpriteRenderer>().sprite = mangBanh.instance.banh[2];
-                GameObject bake = Instantiate(spBake, gameObject.transform.position, Quaternion.identity);
+                Instantiate(spBake, gameObject.transform.position, Quaternion.identity);
             }
             if (id == 4)
             {
                 KinhNghiem.instance.tangexp(5);
                 managerNhaNongSan.instance.tangbanhmi4();
                 spBake.transform.GetChild(0).GetComponent<SpriteRenderer>().sprite = mangBanh.instance.banh[3];
-                GameObject bake = Instantiate(spBake, gameObject.transform.position, Quaternion.identity);
+                Instantiate(spBake, gameObject.transform.position, Quaternion.identity);
             }
             if (id == 5)
             {
                 KinhNghiem.instance.tangexp(5);
                 managerNhaNongSan.instance.tangapplepie();
                 spBake.transform.GetChild(0).GetComponent<SpriteRenderer>().sprite = mangBanh.instance.banh[4];
-                GameObject bake = Instantiate(spBake, gameObject.transform.position, Quaternion.identity);
+                Instantiate(spBake, gameObject.transform.position, Quaternion.identity);
                 
             }
             if (id == 6)
@@ -100,14 +100,14 @@ public class ClickBakeHouse : MonoBehaviour {
                 KinhNghiem.instance.tangexp(5);
                 managerNhaNongSan.instance.tangcookies();
                 spBake.transform.GetChild(0).GetComponent<SpriteRenderer>().sprite = mangBanh.instance.banh[5];
-                GameObject bake = Instantiate(spBake, gameObject.transform.position, Quaternion.identity);
+                Instantiate(spBake, gameObject.transform.position, Quaternion.identity);
             }
             if (id == 7)
             {
                 KinhNghiem.instance.tangexp(5);
                 managerNhaNongSan.instance.tangcupcake();
                 spBake.transform.GetChild(0).GetComponent<SpriteRenderer>().sprite = mangBanh.instance.banh[6];
-                GameObject bake = Instantiate(spBake, gameObject.transform.position, Quaternion.identity);
+                Instantiate(spBake, gameObject.transform.position, Quaternion.identity);
                 
             }
             if (id == 8)
@@ -116,7 +116,7 @@ public class ClickBakeHouse : MonoBehaviour {
 
                 managerNhaNongSan.instance.tangpancake();
                 spBake.transform.GetChild(0).GetComponent<SpriteRenderer>().sprite = mangBanh.instance.banh[7];
-                GameObject bake = Instantiate(spBake, gameObject.transform.position, Quaternion.identity);
+                Instantiate(spBake, gameObject.transform.position, Quaternion.identity);
                 
             }
             PlayerPrefs.DeleteKey("idbake" + gameObject.name);

@@ -57,7 +57,7 @@ public class HoneyFactory : MonoBehaviour {
             {
 
                 sphoney.transform.GetChild(0).GetComponent<SpriteRenderer>().sprite = honey;
-                GameObject hn = Instantiate(sphoney, transform.GetChild(0).position, Quaternion.identity);
+                Instantiate(sphoney, transform.GetChild(0).position, Quaternion.identity);
                 PlayerPrefs.DeleteKey("timehoney");
                 PlayerPrefs.DeleteKey("timelivehoney");
                 KinhNghiem.instance.tangexp(5);

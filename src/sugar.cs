@@ -53,8 +53,7 @@ public class sugar : MonoBehaviour {
 				StartCoroutine(hientime());
 			}
 			if(time < 1 && check == false){
-				Vector3 vt = gameObject.transform.position;
-				dialogsugar.transform.position = vt;
+				dialogsugar.transform.position = gameObject.transform.position;
 				dialogsugar.transform.localScale = new Vector3(1,1,1);
 			}
 			if(time < 1 && check == true){
@@ -100,8 +99,8 @@ public class sugar : MonoBehaviour {
 		PlayerPrefs.SetInt("timelivesugar",time);
 		PlayerPrefs.SetInt("timesugar",(int)(System.DateTime.UtcNow - new System.DateTime(2020, 1, 1)).TotalSeconds);
 		time--;
-		min.text = Mathf.FloorToInt((int)(time/60)).ToString();
-		sec.text = Mathf.FloorToInt((int)(time%60)).ToString();
+		min.text = Mathf.FloorToInt(time/60).ToString();
+		sec.text = Mathf.FloorToInt(time%60).ToString();
 		if(time > 0){
 			StartCoroutine(sxsugar());
 		}
